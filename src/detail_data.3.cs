@@ -328,7 +328,7 @@ namespace datalogger
                 // force for the other.
                 PdfContentByte content = writer.DirectContent;
                 content.SetLineWidth(0.5f);
-                content.SetColorStroke(iTextSharp.text.Color.BLACK);
+                content.SetColorStroke(iTextSharp.text.BaseColor.Black);
                 // Each section heading is printed just above one of these lines; the line at 45 is
                 // the page footer.
                 content.MoveTo(53f, 704f);
@@ -350,7 +350,7 @@ namespace datalogger
                 PdfContentByte text = writer.DirectContent;
                 text.BeginText();
                 text.SetFontAndSize(base_font, 18f);
-                text.SetColorFill(iTextSharp.text.Color.BLACK);
+                text.SetColorFill(iTextSharp.text.BaseColor.Black);
                 text.SetTextMatrix(53f, 772f);
                 text.ShowText(pdf_cn_en_data_report[lang]);
                 text.SetFontAndSize(base_font, 9f);
@@ -362,13 +362,13 @@ namespace datalogger
                 // selection.
                 text.ShowText(pdf_cn_en_create_date[lang] + list_middle[list_middle.Count - 1].date + " " + list_middle[list_middle.Count - 1].time);
                 text.SetTextMatrix(53f, 730f);
-                text.SetColorFill(iTextSharp.text.Color.RED);
+                text.SetColorFill(iTextSharp.text.BaseColor.Red);
                 text.ShowText(new_all.time_zone + " [YY/MM/DD HH:MM:SS]");
 
                 // Device information
                 text.SetTextMatrix(53f, 707f);
                 text.SetFontAndSize(base_font, 11f);
-                text.SetColorFill(iTextSharp.text.Color.BLACK);
+                text.SetColorFill(iTextSharp.text.BaseColor.Black);
                 text.ShowText(pdf_cn_en_config_msg[lang]);
                 text.SetTextMatrix(53f, 693f);
                 text.SetFontAndSize(base_font, 9f);
@@ -459,7 +459,7 @@ namespace datalogger
                     // possible marker.
                     float[] mark_text_x = { 53f, 53f, 53f, 226f, 226f, 226f, 400f, 400f };
                     float[] mark_text_y = { 546f, 532f, 518f, 546f, 532f, 518f, 546f, 532f };
-                    text.SetRGBColorFill(0, 200, 18);
+                    text.SetRgbColorFill(0, 200, 18);
                     for (int i = 0; i < new_all.mark_nums; i++)
                     {
                         text.SetTextMatrix(mark_text_x[i], mark_text_y[i]);
@@ -468,7 +468,7 @@ namespace datalogger
                 }
 
                 // Alarm zones
-                text.SetColorFill(iTextSharp.text.Color.BLACK);
+                text.SetColorFill(iTextSharp.text.BaseColor.Black);
                 text.SetFontAndSize(base_font, 11f);
                 text.SetTextMatrix(53f, 496f);
                 text.ShowText(pdf_cn_en_alarm[lang]);
@@ -552,7 +552,7 @@ namespace datalogger
                 }
 
                 // Trip information, wrapped into at most six lines
-                text.SetColorFill(iTextSharp.text.Color.BLACK);
+                text.SetColorFill(iTextSharp.text.BaseColor.Black);
                 text.SetFontAndSize(base_font, 11f);
                 text.SetTextMatrix(53f, 415f);
                 text.ShowText(pdf_cn_en_trip_info[lang]);
@@ -605,13 +605,13 @@ namespace datalogger
                 text.EndText();
 
                 // Graph frame and grid
-                content.SetColorStroke(iTextSharp.text.Color.BLACK);
+                content.SetColorStroke(iTextSharp.text.BaseColor.Black);
                 content.SetLineWidth(0.5f);
                 // Graph box of 460×220 pt at (80, 100): ten columns of 46 pt and twenty rows of 11
                 // pt, with a value label every 22 pt.
                 content.Rectangle(80f, 100f, 460f, 220f);
                 content.Stroke();
-                content.SetColorStroke(iTextSharp.text.Color.LIGHT_GRAY);
+                content.SetColorStroke(iTextSharp.text.BaseColor.LightGray);
                 content.SetLineWidth(0.4f);
                 content.SetLineDash(3f, 3f, 0f);
                 for (int i = 1; i < 10; i++)
@@ -676,9 +676,9 @@ namespace datalogger
                 double temp_range = max_temp - min_temp;
                 content.SetLineWidth(0.5f);
                 if (hum_flag == 1)
-                    content.SetColorStroke(iTextSharp.text.Color.RED);
+                    content.SetColorStroke(iTextSharp.text.BaseColor.Red);
                 else
-                    content.SetColorStroke(iTextSharp.text.Color.BLUE);
+                    content.SetColorStroke(iTextSharp.text.BaseColor.Blue);
                 content.SetLineDash(3f, 0f, 0f);
                 // Same mapping as the labels: y = 100 + (value - minimum) × 220 / span, where the
                 // span is at least 20.
@@ -706,7 +706,7 @@ namespace datalogger
                 {
                     start_x = 80;
                     start_y = 100 + (list_middle[0].hum - 0) * 220 / 100;
-                    content.SetColorStroke(iTextSharp.text.Color.BLUE);
+                    content.SetColorStroke(iTextSharp.text.BaseColor.Blue);
                     content.MoveTo((float)start_x, (float)start_y);
                     for (int i = 0; i < list_middle.Count; i++)
                     {
@@ -718,7 +718,7 @@ namespace datalogger
 
                 // Marked events
                 content.SetLineWidth(0.2f);
-                content.SetRGBColorStroke(0, 200, 18);
+                content.SetRgbColorStroke(0, 200, 18);
                 for (int i = 0; i < mark_count; i++)
                 {
                     // Each marker line runs up the box, then angles to its number at x 110 + 40 ×
@@ -730,7 +730,7 @@ namespace datalogger
                 }
                 content.Stroke();
                 text.BeginText();
-                text.SetRGBColorFill(0, 200, 18);
+                text.SetRgbColorFill(0, 200, 18);
                 text.SetFontAndSize(base_font, 7f);
                 for (int i = 0; i < mark_count; i++)
                 {
@@ -745,7 +745,7 @@ namespace datalogger
                     content.SetLineWidth(1f);
                     content.SetLineDash(4f, 3f, 0f);
                     double offset = (new_all.th_temp_alarm_rang_high - min_temp) * 220 / temp_range;
-                    content.SetColorStroke(iTextSharp.text.Color.RED);
+                    content.SetColorStroke(iTextSharp.text.BaseColor.Red);
                     content.MoveTo(80f, (float)(100 + offset));
                     content.LineTo(540f, (float)(100 + offset));
                     if (hum_flag == 1)
@@ -763,7 +763,7 @@ namespace datalogger
                     content.Stroke();
                     text.BeginText();
                     text.SetFontAndSize(base_font, 7f);
-                    text.SetColorFill(iTextSharp.text.Color.RED);
+                    text.SetColorFill(iTextSharp.text.BaseColor.Red);
                     if (hum_flag == 1)
                         text.SetTextMatrix(455f, 341f);
                     else
@@ -773,9 +773,9 @@ namespace datalogger
 
                     offset = (new_all.th_temp_alarm_rang_low - min_temp) * 220 / temp_range;
                     if (hum_flag == 1)
-                        content.SetColorStroke(iTextSharp.text.Color.RED);
+                        content.SetColorStroke(iTextSharp.text.BaseColor.Red);
                     else
-                        content.SetColorStroke(iTextSharp.text.Color.BLUE);
+                        content.SetColorStroke(iTextSharp.text.BaseColor.Blue);
                     content.MoveTo(80f, (float)(100 + offset));
                     content.LineTo(540f, (float)(100 + offset));
                     if (hum_flag == 1)
@@ -793,12 +793,12 @@ namespace datalogger
                     text.SetFontAndSize(base_font, 7f);
                     if (hum_flag == 1)
                     {
-                        text.SetColorFill(iTextSharp.text.Color.RED);
+                        text.SetColorFill(iTextSharp.text.BaseColor.Red);
                         text.SetTextMatrix(509f, 341f);
                     }
                     else
                     {
-                        text.SetColorFill(iTextSharp.text.Color.BLUE);
+                        text.SetColorFill(iTextSharp.text.BaseColor.Blue);
                         text.SetTextMatrix(509f, 331f);
                     }
                     text.ShowText("[" + new_all.th_temp_alarm_rang_low + new_all.temp_unit_c_f + "]");
@@ -819,7 +819,7 @@ namespace datalogger
                     content.SetLineWidth(1f);
                     content.SetLineDash(4f, 3f, 0f);
                     double offset = (new_all.th_hum_alarm_rang_high - 0) * 220 / 100;
-                    content.SetColorStroke(iTextSharp.text.Color.BLUE);
+                    content.SetColorStroke(iTextSharp.text.BaseColor.Blue);
                     content.MoveTo(80f, (float)(100 + offset));
                     content.LineTo(540f, (float)(100 + offset));
                     content.MoveTo(435f, 333f);
@@ -827,13 +827,13 @@ namespace datalogger
                     content.Stroke();
                     text.BeginText();
                     text.SetFontAndSize(base_font, 7f);
-                    text.SetColorFill(iTextSharp.text.Color.BLUE);
+                    text.SetColorFill(iTextSharp.text.BaseColor.Blue);
                     text.SetTextMatrix(455f, 331f);
                     text.ShowText("[" + new_all.th_hum_alarm_rang_high + "%]");
                     text.EndText();
 
                     offset = (new_all.th_hum_alarm_rang_low - 0) * 220 / 100;
-                    content.SetColorStroke(iTextSharp.text.Color.BLUE);
+                    content.SetColorStroke(iTextSharp.text.BaseColor.Blue);
                     content.MoveTo(80f, (float)(100 + offset));
                     content.LineTo(540f, (float)(100 + offset));
                     content.MoveTo(490f, 333f);
@@ -841,7 +841,7 @@ namespace datalogger
                     content.Stroke();
                     text.BeginText();
                     text.SetFontAndSize(base_font, 7f);
-                    text.SetColorFill(iTextSharp.text.Color.BLUE);
+                    text.SetColorFill(iTextSharp.text.BaseColor.Blue);
                     text.SetTextMatrix(509f, 331f);
                     text.ShowText("[" + new_all.th_hum_alarm_rang_low + "%]");
                     text.EndText();
@@ -856,7 +856,7 @@ namespace datalogger
                 // and all eleven labels show the same time.
                 long tick_step = (last_time.Ticks - first_time.Ticks) / 10;
                 text.BeginText();
-                text.SetColorFill(iTextSharp.text.Color.BLACK);
+                text.SetColorFill(iTextSharp.text.BaseColor.Black);
                 for (int i = 0; i < 11; i++)
                 {
                     text.SetTextMatrix(66 + 46 * i, 87f);
@@ -867,7 +867,7 @@ namespace datalogger
                     text.ShowText(axis_time.Hour.ToString("00") + ":" + axis_time.Minute.ToString("00") + ":" + axis_time.Second.ToString("00"));
                 }
                 text.SetFontAndSize(base_font, 9f);
-                text.SetColorFill(iTextSharp.text.Color.GRAY);
+                text.SetColorFill(iTextSharp.text.BaseColor.Gray);
                 text.SetTextMatrix(50f, 35f);
                 text.ShowText(pdf_cn_en_company[lang]);
                 text.EndText();
@@ -901,10 +901,10 @@ namespace datalogger
 
                     text.BeginText();
                     text.SetFontAndSize(base_font, 9f);
-                    text.SetColorFill(iTextSharp.text.Color.GRAY);
+                    text.SetColorFill(iTextSharp.text.BaseColor.Gray);
                     text.SetTextMatrix(50f, 35f);
                     text.ShowText(pdf_cn_en_company[lang]);
-                    text.SetColorFill(iTextSharp.text.Color.BLACK);
+                    text.SetColorFill(iTextSharp.text.BaseColor.Black);
                     text.SetTextMatrix(540f, 20f);
                     text.ShowText((page + 2).ToString() + "/" + page_count.ToString());
                     text.SetFontAndSize(base_font, 7f);
@@ -929,20 +929,20 @@ namespace datalogger
                             index = page * 600 + column * 100 + row;
                             if (index < list_middle.Count)
                             {
-                                text.SetColorFill(iTextSharp.text.Color.BLACK);
+                                text.SetColorFill(iTextSharp.text.BaseColor.Black);
                                 // Only temperature-only reports colour rows by limit, red above
                                 // and blue below. A marked row is green in both modes and
                                 // overrides that colour.
                                 if (hum_flag != 1 && new_all.th_temp_alarm_str == "Yes")
                                 {
                                     if (list_middle[index].temp > new_all.th_temp_alarm_rang_high)
-                                        text.SetColorFill(iTextSharp.text.Color.RED);
+                                        text.SetColorFill(iTextSharp.text.BaseColor.Red);
                                     else if (list_middle[index].temp < new_all.th_temp_alarm_rang_low)
-                                        text.SetColorFill(iTextSharp.text.Color.BLUE);
+                                        text.SetColorFill(iTextSharp.text.BaseColor.Blue);
                                 }
                                 if (list_middle[index].marked != "")
                                 {
-                                    text.SetRGBColorFill(0, 200, 18);
+                                    text.SetRgbColorFill(0, 200, 18);
                                 }
                                 DateTime row_time = DateTime.Parse(list_middle[index].date + " " + list_middle[index].time);
                                 if (hum_flag == 1)
@@ -990,21 +990,21 @@ namespace datalogger
                 // Excel workbook
                 FileStream xls_stream = new FileStream(new_all.serial_number + time_suffix + ".xls", FileMode.Create);
                 HSSFWorkbook workbook = new HSSFWorkbook();
-                HSSFSheet data_sheet = workbook.CreateSheet(new_all.serial_number);
+                HSSFSheet data_sheet = (HSSFSheet)workbook.CreateSheet(new_all.serial_number);
                 HSSFSheet graph_sheet;
                 if (lang == 0)
                 {
-                    graph_sheet = workbook.CreateSheet("曲线图");
+                    graph_sheet = (HSSFSheet)workbook.CreateSheet("曲线图");
                     data_sheet.DefaultColumnWidth = 24;
                 }
                 else
                 {
-                    graph_sheet = workbook.CreateSheet("data curve");
+                    graph_sheet = (HSSFSheet)workbook.CreateSheet("data curve");
                     data_sheet.DefaultColumnWidth = 30;
                 }
-                HSSFCellStyle cell_style = workbook.CreateCellStyle();
-                cell_style.Alignment = HSSFCellStyle.ALIGN_LEFT;
-                HSSFFont cell_font = workbook.CreateFont();
+                HSSFCellStyle cell_style = (HSSFCellStyle)workbook.CreateCellStyle();
+                cell_style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Left;
+                HSSFFont cell_font = (HSSFFont)workbook.CreateFont();
                 // FontHeight is in twentieths of a point, so 220 is 11 pt.
                 cell_font.FontHeight = 220;
                 cell_font.FontName = "Arial";
@@ -1136,12 +1136,12 @@ namespace datalogger
                     data_sheet.GetRow(row_no).GetCell(1).SetCellValue(list_middle[i].time);
                     // Readings are written as text formatted to one decimal, not as numeric cells.
                     data_sheet.GetRow(row_no).GetCell(2).SetCellValue(list_middle[i].temp.ToString("0.0"));
-                    HSSFCell event_cell = data_sheet.GetRow(row_no).GetCell(3);
+                    HSSFCell event_cell = (HSSFCell)data_sheet.GetRow(row_no).GetCell(3);
                     if (hum_flag == 1)
                     {
                         data_sheet.GetRow(row_no).GetCell(3).SetCellValue(list_middle[i].hum.ToString("0.0"));
                         // In humidity files the marker column moves to column 4.
-                        event_cell = data_sheet.GetRow(row_no).GetCell(4);
+                        event_cell = (HSSFCell)data_sheet.GetRow(row_no).GetCell(4);
                     }
                     event_cell.SetCellValue(list_middle[i].marked);
                 }
@@ -1150,11 +1150,11 @@ namespace datalogger
                 byte[] picture_bytes = new byte[stream_pic.Length];
                 stream_pic.Seek(0, SeekOrigin.Begin);
                 stream_pic.Read(picture_bytes, 0, picture_bytes.Length);
-                int picture_index = workbook.AddPicture(picture_bytes, HSSFWorkbook.PICTURE_TYPE_PNG);
-                HSSFPatriarch patriarch = graph_sheet.CreateDrawingPatriarch();
+                int picture_index = workbook.AddPicture(picture_bytes, NPOI.SS.UserModel.PictureType.PNG);
+                HSSFPatriarch patriarch = (HSSFPatriarch)graph_sheet.CreateDrawingPatriarch();
                 // An anchor at the top-left cell; Resize then gives the picture its own size.
                 HSSFClientAnchor anchor = new HSSFClientAnchor(0, 0, 0, 0, 0, 0, 0, 0);
-                HSSFPicture picture = patriarch.CreatePicture(anchor, picture_index);
+                HSSFPicture picture = (HSSFPicture)patriarch.CreatePicture(anchor, picture_index);
                 picture.Resize();
                 workbook.Write(xls_stream);
                 xls_stream.Close();
@@ -1205,27 +1205,27 @@ namespace datalogger
             // it.
             content.SetLineWidth(0.5f);
             content.SetLineDash(3f, 0f, 0f);
-            content.SetColorStroke(iTextSharp.text.Color.BLACK);
+            content.SetColorStroke(iTextSharp.text.BaseColor.Black);
             content.Rectangle(469f, 752f, 40f, 40f);
             content.Stroke();
             if (alarm)
             {
                 content.SetLineWidth(4f);
                 content.SetLineDash(3f, 0f, 0f);
-                content.SetColorStroke(iTextSharp.text.Color.RED);
+                content.SetColorStroke(iTextSharp.text.BaseColor.Red);
                 content.MoveTo(475f, 758f);
                 content.LineTo(503f, 786f);
                 content.MoveTo(475f, 786f);
                 content.LineTo(503f, 758f);
                 content.Stroke();
                 content.SetLineWidth(9f);
-                content.SetColorStroke(iTextSharp.text.Color.WHITE);
+                content.SetColorStroke(iTextSharp.text.BaseColor.White);
                 content.MoveTo(473f, 772f);
                 content.LineTo(508f, 772f);
                 content.Stroke();
                 text.BeginText();
                 text.SetFontAndSize(base_font, 8f);
-                text.SetColorFill(iTextSharp.text.Color.RED);
+                text.SetColorFill(iTextSharp.text.BaseColor.Red);
                 text.SetTextMatrix(479f, 769f);
                 text.ShowText("ALARM");
                 text.EndText();
@@ -1234,19 +1234,19 @@ namespace datalogger
             {
                 content.SetLineWidth(4f);
                 content.SetLineDash(3f, 0f, 0f);
-                content.SetRGBColorStroke(0, 200, 18);
+                content.SetRgbColorStroke(0, 200, 18);
                 content.MoveTo(472f, 775f);
                 content.LineTo(485f, 760f);
                 content.LineTo(503f, 788f);
                 content.Stroke();
                 content.SetLineWidth(9f);
-                content.SetColorStroke(iTextSharp.text.Color.WHITE);
+                content.SetColorStroke(iTextSharp.text.BaseColor.White);
                 content.MoveTo(473f, 768f);
                 content.LineTo(508f, 768f);
                 content.Stroke();
                 text.BeginText();
                 text.SetFontAndSize(base_font, 8f);
-                text.SetRGBColorFill(0, 200, 18);
+                text.SetRgbColorFill(0, 200, 18);
                 text.SetTextMatrix(481f, 765f);
                 text.ShowText("OK");
                 text.EndText();

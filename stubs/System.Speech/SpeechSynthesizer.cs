@@ -1,0 +1,18 @@
+// Stand-in for System.Speech, which Mono does not have: the speech engine and the audio
+// device belong to the host. Speak writes the phrase it is given to standard output.
+using System;
+
+namespace System.Speech.Synthesis
+{
+    public class SpeechSynthesizer
+    {
+        public void SetOutputToDefaultAudioDevice()
+        {
+        }
+
+        public void Speak(string textToSpeak)
+        {
+            Console.WriteLine(textToSpeak);
+        }
+    }
+}
