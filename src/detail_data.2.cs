@@ -450,11 +450,6 @@ namespace datalogger
                     for (int i = 0; i < list_middle.Count; i++)
                     {
                         y = (float)(y0 + y_inch - (list_middle[i].hum - min_hum_graph) * y_inch / (max_hum_graph - min_hum_graph));
-                        if (list_middle[i].marked != "" && mark_count < 8)
-                        {
-                            mark_x[mark_count] = x0 + i * step;
-                            mark_count++;
-                        }
                         gh.DrawLine(pen_data_blue, hum_prev_x, hum_prev_y, x0 + i * step, y);
                         hum_prev_x = x0 + i * step;
                         hum_prev_y = y;

@@ -448,8 +448,8 @@ namespace datalogger
                         comboBox_alarm_delay1.Select(comboBox_alarm_delay1.Text.Length, 0);
                     }
 
-                    // The three alarm blocks each flag only their own empty fields, but a good
-                    // value resets comboBox_alarm_high.
+                    // Each alarm block flags its own empty temperature and turns it white again
+                    // once it is filled.
                     int bad_config_over_temp = 0;
                     if (comboBox_alarm_temp1.Text == "")
                     {
@@ -461,7 +461,7 @@ namespace datalogger
 
                     if (bad_config_over_temp == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp1.BackColor = Color.White;
                     }
                 }
                 if (checkBox_alarm_enable2.Checked == true)
@@ -494,7 +494,7 @@ namespace datalogger
 
                     if (bad_config_below_temp == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp2.BackColor = Color.White;
                     }
                 }
                 if (checkBox_alarm_enable3.Checked == true)
@@ -526,7 +526,7 @@ namespace datalogger
                     }
                     if (bad_config1 == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp3.BackColor = Color.White;
                     }
                 }
 
@@ -894,6 +894,7 @@ namespace datalogger
 
         private void button_get_config_Click(object sender, EventArgs e)
         {
+            get_config();
         }
         private void button_save_config_Click(object sender, EventArgs e)
         {

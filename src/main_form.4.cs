@@ -708,6 +708,17 @@ namespace datalogger
 
         #endregion
 
+        #region data
+        /// <summary>
+        /// Opens the data viewer.
+        /// </summary>
+        private void DataToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            detail_data detail = new detail_data();
+            detail.ShowDialog();
+        }
+        #endregion
+
         #region about
         private void aboutZallaVanToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -98,7 +98,7 @@ namespace datalogger
         {
             if (sercty.check(this.textBox_name.Text, this.textBox_psw.Text))
             {
-                main_form.open_sercty = this.textBox_psw.Text;
+                datalogger.main_form.open_sercty = this.textBox_psw.Text;
                 main_form main_form = new main_form();
                 base.Visible = false;
                 main_form.ShowDialog();
