@@ -90,7 +90,9 @@ namespace datalogger.Tests
 
         static string texts(Control c)
         {
-            string s = "";
+            // Mono's MessageBox draws its text itself.
+            FieldInfo message = c.GetType().GetField("msgbox_text", all);
+            string s = message != null ? message.GetValue(c) + "|" : "";
             foreach (Control child in c.Controls)
                 s += child.Text + "|" + texts(child);
             return s;
