@@ -662,7 +662,6 @@ namespace datalogger
                     // × 2.2.
                     max_hum = 100;
                     min_hum = 0;
-                    text.BeginText();
                     text.SetFontAndSize(base_font, 7f);
                     for (int i = 0; i < 11; i++)
                     {

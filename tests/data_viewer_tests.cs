@@ -103,7 +103,7 @@ namespace datalogger.Tests
             detail_data viewer = open_viewer();
             drop(viewer, logger_file(false));
             ui.get<DateTimePicker>(viewer, "start_dateTimePicker").Value = new DateTime(2026, 1, 5, 8, 25, 0);
-            ui.raise(viewer, "save_button_Click");
+            Assert.Empty(ui.answering_dialogs(() => ui.raise(viewer, "save_button_Click")));
 
             string[] pdf = Directory.GetFiles(dir, "TS0000007-*.pdf");
             Process to_text = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + Assert.Single(pdf) + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
@@ -125,6 +125,24 @@ namespace datalogger.Tests
                 Assert.Equal("9.2", data.GetRow(19).GetCell(2).StringCellValue);
                 Assert.Equal("data curve", workbook.GetSheetName(1));
                 Assert.Single(workbook.GetAllPictures());
+            }
+        }
+
+        [Fact]
+        public void a_humidity_file_saves_its_humidity_column()
+        {
+            File.Copy("/usr/share/fonts/truetype/arphic-gbsn00lp/gbsn00lp.ttf", "simhei.ttf");
+            detail_data viewer = open_viewer();
+            drop(viewer, logger_file(true));
+            Assert.Empty(ui.answering_dialogs(() => ui.raise(viewer, "save_button_Click")));
+
+            Assert.Single(Directory.GetFiles(dir, "HS0000008-*.pdf"));
+            using (FileStream xls = File.OpenRead(Assert.Single(Directory.GetFiles(dir, "HS0000008-*.xls"))))
+            {
+                NPOI.SS.UserModel.ISheet data = new HSSFWorkbook(xls).GetSheetAt(0);
+                Assert.Equal(20 + 13 - 1, data.LastRowNum);
+                Assert.Equal("43.0", data.GetRow(23).GetCell(3).StringCellValue);
+                Assert.Equal("1", data.GetRow(23).GetCell(4).StringCellValue);
             }
         }
 
