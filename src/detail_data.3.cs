@@ -25,6 +25,7 @@ namespace datalogger
             // is not caught by this handler.
             DateTime start_dt_time = DateTime.Parse(start_dateTimePicker.Text);
             DateTime stop_dt_time = DateTime.Parse(stop_dateTimePicker.Text);
+            FileStream pdf_stream = null, xls_stream = null;
             try
             {
                 int lang = main_form.worldwide_index;
@@ -199,9 +200,8 @@ namespace datalogger
                 }
                 else
                 {
-                    // MKT = -10000 / ln(mean term) - 273.15, with 0.05 added before formatting to
-                    // one decimal. A selection constant at 25.0 gives 25.05 before formatting.
-                    new_all.mkt_temp = (-10000 / Math.Log(mkt_sum / list_middle.Count) - 273.15 + 0.05).ToString("0.0");
+                    // MKT = -10000 / ln(mean term) - 273.15, rounded to one decimal.
+                    new_all.mkt_temp = (-10000 / Math.Log(mkt_sum / list_middle.Count) - 273.15).ToString("0.0");
                 }
 
                 // Humidity alarm evaluation
@@ -316,7 +316,8 @@ namespace datalogger
                 {
                     base_font = BaseFont.CreateFont(font_path, "Identity-H", true);
                 }
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(new_all.serial_number + time_suffix + ".pdf", FileMode.Create));
+                pdf_stream = new FileStream(new_all.serial_number + time_suffix + ".pdf", FileMode.Create);
+                PdfWriter writer = PdfWriter.GetInstance(document, pdf_stream);
                 writer.SetEncryption(true, null, " ", 2068);
                 // One summary page plus data pages of 600 readings each, i.e. ceil(count / 600) +
                 // 1. 599 readings give 2 pages, 600 give 2, and 601 give 3.
@@ -563,8 +564,7 @@ namespace datalogger
                 // Wraps the trip information by width units: characters in the code range tested
                 // below count 2 and all others 1, and a line is flushed once the count passes 75.
                 // After five flushed lines the loop stops and the remainder printed is empty, so
-                // at most five lines appear and the rest is dropped. A file without a trip
-                // information line leaves trip_info null here.
+                // at most five lines appear and the rest is dropped.
                 for (int i = 0; i < new_all.trip_info.Length; i++)
                 {
                     trip_line.Append(new_all.trip_info[i]);
@@ -987,7 +987,7 @@ namespace datalogger
                 pictureBox_graph.Refresh();
 
                 // Excel workbook
-                FileStream xls_stream = new FileStream(new_all.serial_number + time_suffix + ".xls", FileMode.Create);
+                xls_stream = new FileStream(new_all.serial_number + time_suffix + ".xls", FileMode.Create);
                 HSSFWorkbook workbook = new HSSFWorkbook();
                 HSSFSheet data_sheet = (HSSFSheet)workbook.CreateSheet(new_all.serial_number);
                 HSSFSheet graph_sheet;
@@ -1163,11 +1163,14 @@ namespace datalogger
                 label_notice.Text = label_notice_str[lang] + new_all.serial_number + time_suffix + ".xls|pdf";
                 label_notice.Cursor = Cursors.Hand;
                 label_notice.Font = new System.Drawing.Font(label_notice.Font.Name, label_notice.Font.Size, System.Drawing.FontStyle.Underline);
-                // Enables label_notice_Click to open the program folder.
+                // Enables label_notice_Click to open the folder of the reports.
                 file_is_created_B = true;
             }
             catch (Exception ex)
             {
+                // A save that stops half way leaves neither file open
+                pdf_stream?.Close();
+                xls_stream?.Close();
                 MessageBox.Show(file_error[main_form.worldwide_index]);
                 MessageBox.Show(ex.ToString());
             }
@@ -1324,6 +1327,9 @@ namespace datalogger
                 start_dateTimePicker.Value = Convert.ToDateTime(list_all[0].date + " " + list_all[0].time);
                 stop_dateTimePicker.Value = Convert.ToDateTime(list_all[list_all.Count - 1].date + " " + list_all[list_all.Count - 1].time);
             }
+            // A picker already at its value raised no ValueChanged, so its flag is cleared here
+            new_file_droped_H_B = false;
+            new_file_droped_L_B = false;
             label_notice.Text = file_path_all;
             label_notice.Cursor = Cursors.Default;
             label_notice.Font = new System.Drawing.Font(label_notice.Font.Name, label_notice.Font.Size, System.Drawing.FontStyle.Regular);
@@ -1355,11 +1361,11 @@ namespace datalogger
         {
         }
 
-        // Opens the program folder once the reports have been saved
+        // Opens the folder the reports were saved in, the working directory
         private void label_notice_Click(object sender, EventArgs e)
         {
-            string path = Application.StartupPath;
-            // Opens the program folder only after a save in this form has succeeded.
+            string path = Directory.GetCurrentDirectory();
+            // Opens it only after a save in this form has succeeded.
             if (file_is_created_B)
             {
                 Process.Start(path);

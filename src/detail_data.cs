@@ -275,6 +275,8 @@ namespace datalogger
             // reset first. Without the Clear, readings would pile up across calls.
             list_all.Clear();
             origal_all.mark_nums = 0;
+            // A file without a trip information line has none, and keeps none of the last file's
+            origal_all.trip_info = "";
 
             // Forces delimiter detection again, since a newly dropped file may use the other
             // separator.
@@ -509,7 +511,8 @@ namespace datalogger
                 catch (Exception)
                 {
                     MessageBox.Show(file_error[main_form.worldwide_index]);
-                    sr_all.Dispose();
+                    // Null when the file could not be opened at all
+                    sr_all?.Dispose();
                     return 0;
                 }
             }

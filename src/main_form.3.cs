@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Drawing;
 using System.IO.Ports;
@@ -92,7 +93,7 @@ namespace datalogger
                     {
                         // Parsed before clamping and parsed again after it, so temp_low_level
                         // always holds the value now in the box.
-                        temp_low_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
+                        temp_low_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text, CultureInfo.InvariantCulture);
                         if (radioButton_c.Checked == true)
                         {
                             if (temp_low_level < HW_min_temp_level_C)
@@ -126,7 +127,7 @@ namespace datalogger
                                 comboBox_start_mode_temp_l.Select(comboBox_start_mode_temp_l.Text.Length, 0);
                             }
                         }
-                        temp_low_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
+                        temp_low_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text, CultureInfo.InvariantCulture);
                     }
                     if (comboBox_start_mode_temp_h.Text == "")
                     {
@@ -136,7 +137,7 @@ namespace datalogger
                     }
                     else
                     {
-                        temp_high_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
+                        temp_high_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text, CultureInfo.InvariantCulture);
                         if (radioButton_c.Checked == true)
                         {
                             if (temp_high_level < HW_min_temp_level_C)
@@ -166,7 +167,7 @@ namespace datalogger
                                 comboBox_start_mode_temp_h.Select(comboBox_start_mode_temp_h.Text.Length, 0);
                             }
                         }
-                        temp_high_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
+                        temp_high_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text, CultureInfo.InvariantCulture);
                     }
                     // Low must not exceed high only when both thresholds are in use (index 1). The
                     // other modes just reset both colours.
@@ -568,8 +569,8 @@ namespace datalogger
                     // An empty humidity box makes this throw, which ends this tick's checks. The
                     // values are read before clamping, so the low-versus-high test below uses the
                     // unclamped numbers.
-                    temp_high_level = Convert.ToDouble(comboBox_alarm_high_hum.Text);
-                    temp_low_level = Convert.ToDouble(comboBox_alarm_low_hum.Text);
+                    temp_high_level = Convert.ToDouble(comboBox_alarm_high_hum.Text, CultureInfo.InvariantCulture);
+                    temp_low_level = Convert.ToDouble(comboBox_alarm_low_hum.Text, CultureInfo.InvariantCulture);
 
                     // Humidity thresholds are held between 0 and 100 percent.
                     if (temp_high_level < 0)
@@ -652,7 +653,7 @@ namespace datalogger
                 {
                     // Values are compared after scaling and truncating to whole tenths (hundredths
                     // for voltage). So 20.05 and 20.09 both become 200 and are flagged as equal.
-                    if ((int)(Convert.ToDouble(textBox_device_temp_low.Text) * 10) >= (int)(Convert.ToDouble(textBox_device_temp_high.Text) * 10))
+                    if ((int)(Convert.ToDouble(textBox_device_temp_low.Text, CultureInfo.InvariantCulture) * 10) >= (int)(Convert.ToDouble(textBox_device_temp_high.Text, CultureInfo.InvariantCulture) * 10))
                     {
                         textBox_device_temp_low.BackColor = Color.Red;
                         textBox_device_temp_high.BackColor = Color.Red;
@@ -662,7 +663,7 @@ namespace datalogger
                         textBox_device_temp_low.BackColor = Color.White;
                         textBox_device_temp_high.BackColor = Color.White;
                     }
-                    if ((int)(Convert.ToDouble(textBox_device_hum_low.Text) * 10) >= (int)(Convert.ToDouble(textBox_device_hum_high.Text) * 10))
+                    if ((int)(Convert.ToDouble(textBox_device_hum_low.Text, CultureInfo.InvariantCulture) * 10) >= (int)(Convert.ToDouble(textBox_device_hum_high.Text, CultureInfo.InvariantCulture) * 10))
                     {
                         textBox_device_hum_low.BackColor = Color.Red;
                         textBox_device_hum_high.BackColor = Color.Red;
@@ -672,7 +673,7 @@ namespace datalogger
                         textBox_device_hum_low.BackColor = Color.White;
                         textBox_device_hum_high.BackColor = Color.White;
                     }
-                    if ((int)(Convert.ToDouble(textBox_device_voltage_low.Text) * 100) >= (int)(Convert.ToDouble(textBox_device_voltage_high.Text) * 100))
+                    if ((int)(Convert.ToDouble(textBox_device_voltage_low.Text, CultureInfo.InvariantCulture) * 100) >= (int)(Convert.ToDouble(textBox_device_voltage_high.Text, CultureInfo.InvariantCulture) * 100))
                     {
                         textBox_device_voltage_low.BackColor = Color.Red;
                         textBox_device_voltage_high.BackColor = Color.Red;

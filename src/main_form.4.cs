@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -53,12 +54,13 @@ namespace datalogger
                 // Each combo box is handled in the same order: its current text is translated
                 // first, then the items are replaced, then the translated text is set again.
                 // Clearing the items before reading the text would lose the user's selection. Text
-                // that matches no known item falls back to a default, here "Min".
+                // already in English keeps its option; text that matches no known item falls back
+                // to a default, here "Min".
                 if (comboBox_start_delay_unit.Text == "分")
                 { lang_tmp = "Min"; }
-                else if (comboBox_start_delay_unit.Text == "时")
+                else if (comboBox_start_delay_unit.Text == "时" || comboBox_start_delay_unit.Text == "Hour")
                 { lang_tmp = "Hour"; }
-                else if (comboBox_start_delay_unit.Text == "天")
+                else if (comboBox_start_delay_unit.Text == "天" || comboBox_start_delay_unit.Text == "Day")
                 { lang_tmp = "Day"; }
                 else
                 { lang_tmp = "Min"; }
@@ -78,9 +80,9 @@ namespace datalogger
 
                 // Any text other than the two listed options, including an empty box, becomes
                 // "start above temp".
-                if (comboBox_temp_start.Text == "低于温度启动")
+                if (comboBox_temp_start.Text == "低于温度启动" || comboBox_temp_start.Text == "start below temp")
                 { lang_tmp = "start below temp"; }
-                else if (comboBox_temp_start.Text == "中间温度启动")
+                else if (comboBox_temp_start.Text == "中间温度启动" || comboBox_temp_start.Text == "start between temp")
                 { lang_tmp = "start between temp"; }
                 else
                 { lang_tmp = "start above temp"; }
@@ -96,11 +98,11 @@ namespace datalogger
                 
                 label_log_interval.Text = "Log Interval:";
 
-                if (comboBox_interval_unit.Text == "秒")
+                if (comboBox_interval_unit.Text == "秒" || comboBox_interval_unit.Text == "Sec")
                 { lang_tmp = "Sec"; }
                 else if (comboBox_interval_unit.Text == "分")
                 { lang_tmp = "Min"; }
-                else if (comboBox_interval_unit.Text == "时")
+                else if (comboBox_interval_unit.Text == "时" || comboBox_interval_unit.Text == "Hour")
                 { lang_tmp = "Hour"; }
                 else
                 { lang_tmp = "Min"; }
@@ -115,9 +117,9 @@ namespace datalogger
                 label_log_cycle.Text = "Log Cycle:";
 
                 // This combo box falls back to "Day", not "Min" like the other unit boxes.
-                if (comboBox_cycle_unit.Text == "分")
+                if (comboBox_cycle_unit.Text == "分" || comboBox_cycle_unit.Text == "Min")
                 { lang_tmp = "Min"; }
-                else if (comboBox_cycle_unit.Text == "时")
+                else if (comboBox_cycle_unit.Text == "时" || comboBox_cycle_unit.Text == "Hour")
                 { lang_tmp = "Hour"; }
                 else if (comboBox_cycle_unit.Text == "天")
                 { lang_tmp = "Day"; }
@@ -151,9 +153,9 @@ namespace datalogger
 
                 label_temp_alarm_type1.Text = "Alarm type:";
 
-                // Only the exact Chinese text "连续型" maps to "Single". Every other value, including
-                // an empty box, becomes "Cumulation".
-                if (comboBox_alarm_type1.Text == "连续型")
+                // Only "连续型" or "Single" gives "Single". Every other value, including an empty
+                // box, becomes "Cumulation".
+                if (comboBox_alarm_type1.Text == "连续型" || comboBox_alarm_type1.Text == "Single")
                 { lang_tmp = "Single"; }
                 else
                 { lang_tmp = "Cumulation"; }
@@ -169,9 +171,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit1.Text == "分")
                 { lang_tmp = "Min"; }
-                else if (comboBox_alarm_delay_unit1.Text == "时")
+                else if (comboBox_alarm_delay_unit1.Text == "时" || comboBox_alarm_delay_unit1.Text == "Hour")
                 { lang_tmp = "Hour"; }
-                else if (comboBox_alarm_delay_unit1.Text == "天")
+                else if (comboBox_alarm_delay_unit1.Text == "天" || comboBox_alarm_delay_unit1.Text == "Day")
                 { lang_tmp = "Day"; }
                 else
                 { lang_tmp = "Min"; }
@@ -189,7 +191,7 @@ namespace datalogger
 
                 label_temp_alarm_type2.Text = "Alarm type:";
 
-                if (comboBox_alarm_type2.Text == "连续型")
+                if (comboBox_alarm_type2.Text == "连续型" || comboBox_alarm_type2.Text == "Single")
                 { lang_tmp = "Single"; }
                 else
                 { lang_tmp = "Cumulation"; }
@@ -205,9 +207,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit2.Text == "分")
                 { lang_tmp = "Min"; }
-                else if (comboBox_alarm_delay_unit2.Text == "时")
+                else if (comboBox_alarm_delay_unit2.Text == "时" || comboBox_alarm_delay_unit2.Text == "Hour")
                 { lang_tmp = "Hour"; }
-                else if (comboBox_alarm_delay_unit2.Text == "天")
+                else if (comboBox_alarm_delay_unit2.Text == "天" || comboBox_alarm_delay_unit2.Text == "Day")
                 { lang_tmp = "Day"; }
                 else
                 { lang_tmp = "Min"; }
@@ -224,7 +226,7 @@ namespace datalogger
 
                 label_temp_alarm_type3.Text = "Alarm type:";
 
-                if (comboBox_alarm_type3.Text == "连续型")
+                if (comboBox_alarm_type3.Text == "连续型" || comboBox_alarm_type3.Text == "Single")
                 { lang_tmp = "Single"; }
                 else
                 { lang_tmp = "Cumulation"; }
@@ -240,9 +242,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit3.Text == "分")
                 { lang_tmp = "Min"; }
-                else if (comboBox_alarm_delay_unit3.Text == "时")
+                else if (comboBox_alarm_delay_unit3.Text == "时" || comboBox_alarm_delay_unit3.Text == "Hour")
                 { lang_tmp = "Hour"; }
-                else if (comboBox_alarm_delay_unit3.Text == "天")
+                else if (comboBox_alarm_delay_unit3.Text == "天" || comboBox_alarm_delay_unit3.Text == "Day")
                 { lang_tmp = "Day"; }
                 else
                 { lang_tmp = "Min"; }
@@ -259,7 +261,7 @@ namespace datalogger
                
                 label_hum_alarm_type.Text = "Alarm type:";
 
-                if (comboBox_alarm_type_hum.Text == "连续型")
+                if (comboBox_alarm_type_hum.Text == "连续型" || comboBox_alarm_type_hum.Text == "Single")
                 { lang_tmp = "Single"; }
                 else
                 { lang_tmp = "Cumulation"; }
@@ -275,9 +277,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit_hum.Text == "分")
                 { lang_tmp = "Min"; }
-                else if (comboBox_alarm_delay_unit_hum.Text == "时")
+                else if (comboBox_alarm_delay_unit_hum.Text == "时" || comboBox_alarm_delay_unit_hum.Text == "Hour")
                 { lang_tmp = "Hour"; }
-                else if (comboBox_alarm_delay_unit_hum.Text == "天")
+                else if (comboBox_alarm_delay_unit_hum.Text == "天" || comboBox_alarm_delay_unit_hum.Text == "Day")
                 { lang_tmp = "Day"; }
                 else
                 { lang_tmp = "Min"; }
@@ -324,9 +326,8 @@ namespace datalogger
 
                 label_operate.Text = "OPERATE";
 
-                // This always sets "Submit", even when checkBox_format is checked.
-                // checkBox_format_CheckedChanged sets "Format" only when that box changes.
-                button_write.Text = "Submit";
+                // "Format" while checkBox_format is checked, as checkBox_format_CheckedChanged sets it.
+                button_write.Text = checkBox_format.Checked ? "Format" : "Submit";
 
                 #endregion
 
@@ -355,8 +356,8 @@ namespace datalogger
             }
             else
             {
-                // Chinese branch. Every combo box maps its English text back to Chinese and uses
-                // the same fallback defaults as the English branch.
+                // Chinese branch. Every combo box maps its English text back to Chinese, keeps a
+                // Chinese one, and uses the same fallback defaults as the English branch.
                 worldwide_index = 0;
 
                 this.Text = version_str + " " + HW_device_type_str;
@@ -381,9 +382,9 @@ namespace datalogger
 
                 if (comboBox_start_delay_unit.Text == "Min")
                 { lang_tmp = "分"; }
-                else if (comboBox_start_delay_unit.Text == "Hour")
+                else if (comboBox_start_delay_unit.Text == "Hour" || comboBox_start_delay_unit.Text == "时")
                 { lang_tmp = "时"; }
-                else if (comboBox_start_delay_unit.Text == "Day")
+                else if (comboBox_start_delay_unit.Text == "Day" || comboBox_start_delay_unit.Text == "天")
                 { lang_tmp = "天"; }
                 else
                 { lang_tmp = "分"; }
@@ -403,9 +404,9 @@ namespace datalogger
                 checkBox_time_out.Text = "";
 
                 // Unmatched text falls back to "高于温度启动", the third option.
-                if (comboBox_temp_start.Text == "start below temp")
+                if (comboBox_temp_start.Text == "start below temp" || comboBox_temp_start.Text == "低于温度启动")
                 { lang_tmp = "低于温度启动"; }
-                else if (comboBox_temp_start.Text == "start between temp")
+                else if (comboBox_temp_start.Text == "start between temp" || comboBox_temp_start.Text == "中间温度启动")
                 { lang_tmp = "中间温度启动"; }
                 else
                 { lang_tmp = "高于温度启动"; }
@@ -421,11 +422,11 @@ namespace datalogger
                
                 label_log_interval.Text = "记录间隔:";
 
-                if (comboBox_interval_unit.Text == "Sec")
+                if (comboBox_interval_unit.Text == "Sec" || comboBox_interval_unit.Text == "秒")
                 { lang_tmp = "秒"; }
                 else if (comboBox_interval_unit.Text == "Min")
                 { lang_tmp = "分"; }
-                else if (comboBox_interval_unit.Text == "Hour")
+                else if (comboBox_interval_unit.Text == "Hour" || comboBox_interval_unit.Text == "时")
                 { lang_tmp = "时"; }
                 else
                 { lang_tmp = "分"; }
@@ -439,9 +440,9 @@ namespace datalogger
                
                 label_log_cycle.Text = "记录周期:";
 
-                if (comboBox_cycle_unit.Text == "Min")
+                if (comboBox_cycle_unit.Text == "Min" || comboBox_cycle_unit.Text == "分")
                 { lang_tmp = "分"; }
-                else if (comboBox_cycle_unit.Text == "Hour")
+                else if (comboBox_cycle_unit.Text == "Hour" || comboBox_cycle_unit.Text == "时")
                 { lang_tmp = "时"; }
                 else if (comboBox_cycle_unit.Text == "Day")
                 { lang_tmp = "天"; }
@@ -470,8 +471,8 @@ namespace datalogger
 
                 label_temp_alarm_type1.Text = "报警类型:";
 
-                // Only "Single" maps to "连续型". Every other value becomes "累积型".
-                if (comboBox_alarm_type1.Text == "Single")
+                // Only "Single" or "连续型" gives "连续型". Every other value becomes "累积型".
+                if (comboBox_alarm_type1.Text == "Single" || comboBox_alarm_type1.Text == "连续型")
                 { lang_tmp = "连续型"; }
                 else
                 { lang_tmp = "累积型"; }
@@ -486,9 +487,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit1.Text == "Min")
                 { lang_tmp = "分"; }
-                else if (comboBox_alarm_delay_unit1.Text == "Hour")
+                else if (comboBox_alarm_delay_unit1.Text == "Hour" || comboBox_alarm_delay_unit1.Text == "时")
                 { lang_tmp = "时"; }
-                else if (comboBox_alarm_delay_unit1.Text == "Day")
+                else if (comboBox_alarm_delay_unit1.Text == "Day" || comboBox_alarm_delay_unit1.Text == "天")
                 { lang_tmp = "天"; }
                 else
                 { lang_tmp = "分"; }
@@ -506,7 +507,7 @@ namespace datalogger
 
                 label_temp_alarm_type2.Text = "报警类型:";
 
-                if (comboBox_alarm_type2.Text == "Single")
+                if (comboBox_alarm_type2.Text == "Single" || comboBox_alarm_type2.Text == "连续型")
                 { lang_tmp = "连续型"; }
                 else
                 { lang_tmp = "累积型"; }
@@ -521,9 +522,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit2.Text == "Min")
                 { lang_tmp = "分"; }
-                else if (comboBox_alarm_delay_unit2.Text == "Hour")
+                else if (comboBox_alarm_delay_unit2.Text == "Hour" || comboBox_alarm_delay_unit2.Text == "时")
                 { lang_tmp = "时"; }
-                else if (comboBox_alarm_delay_unit2.Text == "Day")
+                else if (comboBox_alarm_delay_unit2.Text == "Day" || comboBox_alarm_delay_unit2.Text == "天")
                 { lang_tmp = "天"; }
                 else
                 { lang_tmp = "分"; }
@@ -540,7 +541,7 @@ namespace datalogger
 
                 label_temp_alarm_type3.Text = "报警类型:";
 
-                if (comboBox_alarm_type3.Text == "Single")
+                if (comboBox_alarm_type3.Text == "Single" || comboBox_alarm_type3.Text == "连续型")
                 { lang_tmp = "连续型"; }
                 else
                 { lang_tmp = "累积型"; }
@@ -555,9 +556,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit3.Text == "Min")
                 { lang_tmp = "分"; }
-                else if (comboBox_alarm_delay_unit3.Text == "Hour")
+                else if (comboBox_alarm_delay_unit3.Text == "Hour" || comboBox_alarm_delay_unit3.Text == "时")
                 { lang_tmp = "时"; }
-                else if (comboBox_alarm_delay_unit3.Text == "Day")
+                else if (comboBox_alarm_delay_unit3.Text == "Day" || comboBox_alarm_delay_unit3.Text == "天")
                 { lang_tmp = "天"; }
                 else
                 { lang_tmp = "分"; }
@@ -574,7 +575,7 @@ namespace datalogger
 
                 label_hum_alarm_type.Text = "报警类型:";
 
-                if (comboBox_alarm_type_hum.Text == "Single")
+                if (comboBox_alarm_type_hum.Text == "Single" || comboBox_alarm_type_hum.Text == "连续型")
                 { lang_tmp = "连续型"; }
                 else
                 { lang_tmp = "累积型"; }
@@ -589,9 +590,9 @@ namespace datalogger
 
                 if (comboBox_alarm_delay_unit_hum.Text == "Min")
                 { lang_tmp = "分"; }
-                else if (comboBox_alarm_delay_unit_hum.Text == "Hour")
+                else if (comboBox_alarm_delay_unit_hum.Text == "Hour" || comboBox_alarm_delay_unit_hum.Text == "时")
                 { lang_tmp = "时"; }
-                else if (comboBox_alarm_delay_unit_hum.Text == "Day")
+                else if (comboBox_alarm_delay_unit_hum.Text == "Day" || comboBox_alarm_delay_unit_hum.Text == "天")
                 { lang_tmp = "天"; }
                 else
                 { lang_tmp = "分"; }
@@ -642,7 +643,7 @@ namespace datalogger
                 label_operate.Text = "操作";
 
                 //按键
-                button_write.Text = "配置";
+                button_write.Text = checkBox_format.Checked ? "格式化" : "配置";
                 #endregion
                 //tooltip
                 toolTip.SetToolTip(pictureBox_temp_start_shuoming, "开启\"超时\"选项，可以设置启动延时时间；当延时时间到了之后，即使温度不满足记录条件也会开始记录。");
@@ -836,15 +837,16 @@ namespace datalogger
 
 
         /// <summary>
-        /// Normalizes the text to one decimal place in the current culture, e.g. "25" becomes
-        /// "25.0" and "-3.46" becomes "-3.5". If parsing fails, for example on an empty box or
-        /// "--1", the exception is swallowed and the text stays as typed.
+        /// Normalizes the text to one decimal place with '.', the only separator the key filter
+        /// lets through, in every culture: "25" becomes "25.0" and "-3.46" becomes "-3.5". If
+        /// parsing fails, for example on an empty box or "--1", the exception is swallowed and
+        /// the text stays as typed.
         /// </summary>
         private void textBox_device_temp_low_Leave(object sender, EventArgs e)
         {
             try
             {
-                textBox_device_temp_low.Text = Convert.ToDouble(textBox_device_temp_low.Text).ToString("0.0");
+                textBox_device_temp_low.Text = Convert.ToDouble(textBox_device_temp_low.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (Exception ex)            {
             }
@@ -879,7 +881,7 @@ namespace datalogger
         {
             try
             {
-                textBox_device_temp_high.Text = Convert.ToDouble(textBox_device_temp_high.Text).ToString("0.0");
+                textBox_device_temp_high.Text = Convert.ToDouble(textBox_device_temp_high.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -914,14 +916,14 @@ namespace datalogger
 
 
         /// <summary>
-        /// Rounds to one decimal, e.g. "55.25" becomes "55.3" in the current culture. Text that
+        /// Rounds to one decimal, e.g. "55.25" becomes "55.3", with '.' in every culture. Text that
         /// cannot be parsed is left as it is.
         /// </summary>
         private void textBox_device_hum_low_Leave(object sender, EventArgs e)
         {
             try
             {
-                textBox_device_hum_low.Text = Convert.ToDouble(textBox_device_hum_low.Text).ToString("0.0");
+                textBox_device_hum_low.Text = Convert.ToDouble(textBox_device_hum_low.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -957,7 +959,7 @@ namespace datalogger
         {
             try
             {
-                textBox_device_hum_high.Text = Convert.ToDouble(textBox_device_hum_high.Text).ToString("0.0");
+                textBox_device_hum_high.Text = Convert.ToDouble(textBox_device_hum_high.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
 
             }
             catch (Exception ex)
@@ -1000,7 +1002,7 @@ namespace datalogger
         {
             try
             {
-                textBox_device_voltage_low.Text = Convert.ToDouble(textBox_device_voltage_low.Text).ToString("0.00");
+                textBox_device_voltage_low.Text = Convert.ToDouble(textBox_device_voltage_low.Text, CultureInfo.InvariantCulture).ToString("0.00", CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
@@ -1035,7 +1037,7 @@ namespace datalogger
         {
             try
             {
-                textBox_device_voltage_high.Text = Convert.ToDouble(textBox_device_voltage_high.Text).ToString("0.00");
+                textBox_device_voltage_high.Text = Convert.ToDouble(textBox_device_voltage_high.Text, CultureInfo.InvariantCulture).ToString("0.00", CultureInfo.InvariantCulture);
 
             }
             catch (Exception ex)

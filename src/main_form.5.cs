@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -202,22 +203,22 @@ namespace datalogger
             pictureBox_middle_power.Visible = !battery_low && d.voltage < 3.0;
             pictureBox_no_power.Visible = battery_low;
 
-            double temp_low = Convert.ToDouble(textBox_device_temp_low.Text);
-            double temp_high = Convert.ToDouble(textBox_device_temp_high.Text);
-            double hum_low = Convert.ToDouble(textBox_device_hum_low.Text);
-            double hum_high = Convert.ToDouble(textBox_device_hum_high.Text);
-            bool ok = d.voltage >= Convert.ToDouble(textBox_device_voltage_low.Text) && d.voltage <= Convert.ToDouble(textBox_device_voltage_high.Text)
+            double temp_low = Convert.ToDouble(textBox_device_temp_low.Text, CultureInfo.InvariantCulture);
+            double temp_high = Convert.ToDouble(textBox_device_temp_high.Text, CultureInfo.InvariantCulture);
+            double hum_low = Convert.ToDouble(textBox_device_hum_low.Text, CultureInfo.InvariantCulture);
+            double hum_high = Convert.ToDouble(textBox_device_hum_high.Text, CultureInfo.InvariantCulture);
+            bool ok = d.voltage >= Convert.ToDouble(textBox_device_voltage_low.Text, CultureInfo.InvariantCulture) && d.voltage <= Convert.ToDouble(textBox_device_voltage_high.Text, CultureInfo.InvariantCulture)
                 && d.temp >= temp_low && d.temp <= temp_high
                 && (HW_hum_enable == 0 || (d.hum >= hum_low && d.hum <= hum_high));
 
             // record.csv: Vol,Temp. Now,Low,High, (湿度校验时为湿度)
             if (radioButton_hum.Checked)
             {
-                temp_vol_tmp = d.voltage.ToString("0.00") + "," + d.hum.ToString("0.0") + "," + hum_low.ToString("0.0") + "," + hum_high.ToString("0.0") + ",";
+                temp_vol_tmp = d.voltage.ToString("0.00", CultureInfo.InvariantCulture) + "," + d.hum.ToString("0.0", CultureInfo.InvariantCulture) + "," + hum_low.ToString("0.0", CultureInfo.InvariantCulture) + "," + hum_high.ToString("0.0", CultureInfo.InvariantCulture) + ",";
             }
             else
             {
-                temp_vol_tmp = d.voltage.ToString("0.00") + "," + d.temp.ToString("0.0") + "," + temp_low.ToString("0.0") + "," + temp_high.ToString("0.0") + ",";
+                temp_vol_tmp = d.voltage.ToString("0.00", CultureInfo.InvariantCulture) + "," + d.temp.ToString("0.0", CultureInfo.InvariantCulture) + "," + temp_low.ToString("0.0", CultureInfo.InvariantCulture) + "," + temp_high.ToString("0.0", CultureInfo.InvariantCulture) + ",";
             }
             label_hardware_status.Text = ok ? "OK" : "NG";
             Color status_color = ok ? Color.FromArgb(0, 178, 45) : Color.FromArgb(255, 3, 32);
@@ -305,8 +306,8 @@ namespace datalogger
                 cfg[40] = (byte)comboBox_temp_start.SelectedIndex;
                 if (cfg[37] == 2)
                 {
-                    BitConverter.GetBytes((short)Math.Round(Convert.ToDouble(comboBox_start_mode_temp_l.Text) * 10)).CopyTo(cfg, 41);
-                    BitConverter.GetBytes((short)Math.Round(Convert.ToDouble(comboBox_start_mode_temp_h.Text) * 10)).CopyTo(cfg, 43);
+                    BitConverter.GetBytes((short)Math.Round(Convert.ToDouble(comboBox_start_mode_temp_l.Text, CultureInfo.InvariantCulture) * 10)).CopyTo(cfg, 41);
+                    BitConverter.GetBytes((short)Math.Round(Convert.ToDouble(comboBox_start_mode_temp_h.Text, CultureInfo.InvariantCulture) * 10)).CopyTo(cfg, 43);
                 }
                 s_all.str = barcode + "," + label_wakeup_sec.Text + ","
                     + comboBox_interval.Text + comboBox_interval_unit.Text + "," + comboBox_cycle.Text + comboBox_cycle_unit.Text + ","
@@ -327,7 +328,7 @@ namespace datalogger
                     cfg[at + 1] = (byte)((alarm_type[n].Text == "Single" || alarm_type[n].Text == "连续型") ? 0 : 1);
                     BitConverter.GetBytes(Convert.ToUInt32(alarm_delay[n].Text) * unit_sec(alarm_delay_unit[n].Text)).CopyTo(cfg, at + 2);
                     cfg[at + 6] = (byte)(low_high[n].SelectedIndex == 1 ? 1 : 0);
-                    BitConverter.GetBytes((short)Math.Round(Convert.ToDouble(alarm_temp[n].Text) * 10)).CopyTo(cfg, at + 7);
+                    BitConverter.GetBytes((short)Math.Round(Convert.ToDouble(alarm_temp[n].Text, CultureInfo.InvariantCulture) * 10)).CopyTo(cfg, at + 7);
                     s_all.str += alarm_type[n].Text + "," + alarm_delay[n].Text + alarm_delay_unit[n].Text + "," + low_high[n].Text + "," + alarm_temp[n].Text + ",";
                 }
                 if (checkBox_alarm_enable_hum.Checked)
@@ -335,8 +336,8 @@ namespace datalogger
                     cfg[72] = 1;
                     cfg[73] = (byte)((comboBox_alarm_type_hum.Text == "Single" || comboBox_alarm_type_hum.Text == "连续型") ? 0 : 1);
                     BitConverter.GetBytes(Convert.ToUInt32(comboBox_alarm_delay_hum.Text) * unit_sec(comboBox_alarm_delay_unit_hum.Text)).CopyTo(cfg, 74);
-                    BitConverter.GetBytes((ushort)Math.Round(Convert.ToDouble(comboBox_alarm_low_hum.Text) * 10)).CopyTo(cfg, 78);
-                    BitConverter.GetBytes((ushort)Math.Round(Convert.ToDouble(comboBox_alarm_high_hum.Text) * 10)).CopyTo(cfg, 80);
+                    BitConverter.GetBytes((ushort)Math.Round(Convert.ToDouble(comboBox_alarm_low_hum.Text, CultureInfo.InvariantCulture) * 10)).CopyTo(cfg, 78);
+                    BitConverter.GetBytes((ushort)Math.Round(Convert.ToDouble(comboBox_alarm_high_hum.Text, CultureInfo.InvariantCulture) * 10)).CopyTo(cfg, 80);
                 }
 
                 // 追溯信息, 按 textBox_message 的计数方式编码

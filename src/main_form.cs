@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Data;
 using System.Drawing;
 using System.Text;
@@ -234,30 +235,30 @@ namespace datalogger
             label_alarm_temp_c_f3.Text = radioButton_c.Text;
             if (radioButton_c.Checked)
             {
-                double_temp = ((Convert.ToDouble(comboBox_alarm_high.Text) - 32) * 5f / 9f);
-                comboBox_alarm_high.Text = double_temp.ToString("0.0");
+                double_temp = ((Convert.ToDouble(comboBox_alarm_high.Text, CultureInfo.InvariantCulture) - 32) * 5f / 9f);
+                comboBox_alarm_high.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = ((Convert.ToDouble(comboBox_alarm_temp1.Text) - 32) * 5f / 9f);
-                comboBox_alarm_temp1.Text = double_temp.ToString("0.0");
+                double_temp = ((Convert.ToDouble(comboBox_alarm_temp1.Text, CultureInfo.InvariantCulture) - 32) * 5f / 9f);
+                comboBox_alarm_temp1.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = ((Convert.ToDouble(comboBox_alarm_temp2.Text) - 32) * 5f / 9f);
-                comboBox_alarm_temp2.Text = double_temp.ToString("0.0");
+                double_temp = ((Convert.ToDouble(comboBox_alarm_temp2.Text, CultureInfo.InvariantCulture) - 32) * 5f / 9f);
+                comboBox_alarm_temp2.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = ((Convert.ToDouble(comboBox_alarm_temp3.Text) - 32) * 5f / 9f);
-                comboBox_alarm_temp3.Text = double_temp.ToString("0.0");
+                double_temp = ((Convert.ToDouble(comboBox_alarm_temp3.Text, CultureInfo.InvariantCulture) - 32) * 5f / 9f);
+                comboBox_alarm_temp3.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = ((Convert.ToDouble(comboBox_start_mode_temp_l.Text) - 32) * 5f / 9f);
-                comboBox_start_mode_temp_l.Text = double_temp.ToString("0.0");
+                double_temp = ((Convert.ToDouble(comboBox_start_mode_temp_l.Text, CultureInfo.InvariantCulture) - 32) * 5f / 9f);
+                comboBox_start_mode_temp_l.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = ((Convert.ToDouble(comboBox_start_mode_temp_h.Text) - 32) * 5f / 9f);
-                comboBox_start_mode_temp_h.Text = double_temp.ToString("0.0");
+                double_temp = ((Convert.ToDouble(comboBox_start_mode_temp_h.Text, CultureInfo.InvariantCulture) - 32) * 5f / 9f);
+                comboBox_start_mode_temp_h.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
             }
             // The current values are read before Items.Clear and written back afterwards, so the
             // converted numbers survive the list being rebuilt in the new unit's range.
             double temp1, temp2, temp3;
-            temp1 = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            temp2 = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            temp3 = Convert.ToDouble(comboBox_alarm_temp3.Text);
+            temp1 = Convert.ToDouble(comboBox_alarm_temp1.Text, CultureInfo.InvariantCulture);
+            temp2 = Convert.ToDouble(comboBox_alarm_temp2.Text, CultureInfo.InvariantCulture);
+            temp3 = Convert.ToDouble(comboBox_alarm_temp3.Text, CultureInfo.InvariantCulture);
 
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
@@ -271,9 +272,9 @@ namespace datalogger
                     comboBox_alarm_temp2.Items.Add(int32_temp.ToString());
                     comboBox_alarm_temp3.Items.Add(int32_temp.ToString());
                 }
-                comboBox_alarm_temp1.Text = temp1.ToString();
-                comboBox_alarm_temp2.Text = temp2.ToString();
-                comboBox_alarm_temp3.Text = temp3.ToString();
+                comboBox_alarm_temp1.Text = temp1.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp2.Text = temp2.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp3.Text = temp3.ToString(CultureInfo.InvariantCulture);
             }
             else
             {
@@ -283,9 +284,9 @@ namespace datalogger
                     comboBox_alarm_temp2.Items.Add(int32_temp.ToString());
                     comboBox_alarm_temp3.Items.Add(int32_temp.ToString());
                 }
-                comboBox_alarm_temp1.Text = temp1.ToString();
-                comboBox_alarm_temp2.Text = temp2.ToString();
-                comboBox_alarm_temp3.Text = temp3.ToString();
+                comboBox_alarm_temp1.Text = temp1.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp2.Text = temp2.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp3.Text = temp3.ToString(CultureInfo.InvariantCulture);
             }
         }
 
@@ -306,32 +307,32 @@ namespace datalogger
             {
                 // Converts Celsius to Fahrenheit when Fahrenheit becomes checked; for example, 25
                 // gives 77.0 and -10 gives 14.0.
-                double_temp = Convert.ToDouble(comboBox_alarm_high.Text) * 9f / 5f + 32;
-                comboBox_alarm_high.Text = double_temp.ToString("0.0");
+                double_temp = Convert.ToDouble(comboBox_alarm_high.Text, CultureInfo.InvariantCulture) * 9f / 5f + 32;
+                comboBox_alarm_high.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = Convert.ToDouble(comboBox_alarm_temp1.Text) * 9f / 5f + 32;
-                comboBox_alarm_temp1.Text = double_temp.ToString("0.0");
+                double_temp = Convert.ToDouble(comboBox_alarm_temp1.Text, CultureInfo.InvariantCulture) * 9f / 5f + 32;
+                comboBox_alarm_temp1.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = Convert.ToDouble(comboBox_alarm_temp2.Text) * 9f / 5f + 32;
-                comboBox_alarm_temp2.Text = double_temp.ToString("0.0");
+                double_temp = Convert.ToDouble(comboBox_alarm_temp2.Text, CultureInfo.InvariantCulture) * 9f / 5f + 32;
+                comboBox_alarm_temp2.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = Convert.ToDouble(comboBox_alarm_temp3.Text) * 9f / 5f + 32;
-                comboBox_alarm_temp3.Text = double_temp.ToString("0.0");
+                double_temp = Convert.ToDouble(comboBox_alarm_temp3.Text, CultureInfo.InvariantCulture) * 9f / 5f + 32;
+                comboBox_alarm_temp3.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = Convert.ToDouble(comboBox_start_mode_temp_l.Text) * 9f / 5f + 32;
-                comboBox_start_mode_temp_l.Text = double_temp.ToString("0.0");
+                double_temp = Convert.ToDouble(comboBox_start_mode_temp_l.Text, CultureInfo.InvariantCulture) * 9f / 5f + 32;
+                comboBox_start_mode_temp_l.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
 
-                double_temp = Convert.ToDouble(comboBox_start_mode_temp_h.Text) * 9f / 5f + 32;
-                comboBox_start_mode_temp_h.Text = double_temp.ToString("0.0");
+                double_temp = Convert.ToDouble(comboBox_start_mode_temp_h.Text, CultureInfo.InvariantCulture) * 9f / 5f + 32;
+                comboBox_start_mode_temp_h.Text = double_temp.ToString("0.0", CultureInfo.InvariantCulture);
             }
             // This handler also rebuilds the list for comboBox_alarm_high, keeping its value in
             // temp4 across the clear.
             double temp1, temp2, temp3, temp4;
 
-            temp1 = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            temp2 = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            temp3 = Convert.ToDouble(comboBox_alarm_temp3.Text);
-            temp4 = Convert.ToDouble(comboBox_alarm_high.Text);
+            temp1 = Convert.ToDouble(comboBox_alarm_temp1.Text, CultureInfo.InvariantCulture);
+            temp2 = Convert.ToDouble(comboBox_alarm_temp2.Text, CultureInfo.InvariantCulture);
+            temp3 = Convert.ToDouble(comboBox_alarm_temp3.Text, CultureInfo.InvariantCulture);
+            temp4 = Convert.ToDouble(comboBox_alarm_high.Text, CultureInfo.InvariantCulture);
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
             comboBox_alarm_temp3.Items.Clear();
@@ -349,10 +350,10 @@ namespace datalogger
                     comboBox_alarm_temp3.Items.Add(int32_temp.ToString());
                     comboBox_alarm_high.Items.Add(int32_temp.ToString());
                 }
-                comboBox_alarm_temp1.Text = temp1.ToString();
-                comboBox_alarm_temp2.Text = temp2.ToString();
-                comboBox_alarm_temp3.Text = temp3.ToString();
-                comboBox_alarm_high.Text = temp4.ToString();
+                comboBox_alarm_temp1.Text = temp1.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp2.Text = temp2.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp3.Text = temp3.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_high.Text = temp4.ToString(CultureInfo.InvariantCulture);
             }
             else
             {
@@ -363,10 +364,10 @@ namespace datalogger
                     comboBox_alarm_temp3.Items.Add(int32_temp.ToString());
                     comboBox_alarm_high.Items.Add(int32_temp.ToString());
                 }
-                comboBox_alarm_temp1.Text = temp1.ToString();
-                comboBox_alarm_temp2.Text = temp2.ToString();
-                comboBox_alarm_temp3.Text = temp3.ToString();
-                comboBox_alarm_high.Text = temp4.ToString();
+                comboBox_alarm_temp1.Text = temp1.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp2.Text = temp2.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_temp3.Text = temp3.ToString(CultureInfo.InvariantCulture);
+                comboBox_alarm_high.Text = temp4.ToString(CultureInfo.InvariantCulture);
             }
         }
 
@@ -510,7 +511,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_start_mode_temp_l.Text = Convert.ToDouble(comboBox_start_mode_temp_l.Text).ToString("0.0");
+                comboBox_start_mode_temp_l.Text = Convert.ToDouble(comboBox_start_mode_temp_l.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -539,7 +540,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_start_mode_temp_h.Text = Convert.ToDouble(comboBox_start_mode_temp_h.Text).ToString("0.0");
+                comboBox_start_mode_temp_h.Text = Convert.ToDouble(comboBox_start_mode_temp_h.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -549,14 +550,14 @@ namespace datalogger
 
         #region comboBox_运行参数
         /// <summary>
-        /// Only digits and backspace are accepted, and a key is refused once the text is already
+        /// Only digits and backspace are accepted, and a digit is refused once the text is already
         /// longer than two characters.
         /// </summary>
         private void comboBox_start_delay_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (char.IsNumber(e.KeyChar) || e.KeyChar == 8)
             {
-                if (comboBox_start_delay.Text.Length > 2)
+                if (comboBox_start_delay.Text.Length > 2 && e.KeyChar != 8)
                 {
                     e.Handled = true;
                 }
@@ -660,7 +661,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_alarm_high.Text = Convert.ToDouble(comboBox_alarm_high.Text).ToString("0.0");
+                comboBox_alarm_high.Text = Convert.ToDouble(comboBox_alarm_high.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -691,7 +692,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_alarm_temp1.Text = Convert.ToDouble(comboBox_alarm_temp1.Text).ToString("0.0");
+                comboBox_alarm_temp1.Text = Convert.ToDouble(comboBox_alarm_temp1.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -720,7 +721,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_alarm_temp2.Text = Convert.ToDouble(comboBox_alarm_temp2.Text).ToString("0.0");
+                comboBox_alarm_temp2.Text = Convert.ToDouble(comboBox_alarm_temp2.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -749,7 +750,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_alarm_temp3.Text = Convert.ToDouble(comboBox_alarm_temp3.Text).ToString("0.0");
+                comboBox_alarm_temp3.Text = Convert.ToDouble(comboBox_alarm_temp3.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -795,7 +796,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_alarm_high_hum.Text = Convert.ToDouble(comboBox_alarm_high_hum.Text).ToString("0.0");
+                comboBox_alarm_high_hum.Text = Convert.ToDouble(comboBox_alarm_high_hum.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
 
             }
             catch (System.Exception)
@@ -826,7 +827,7 @@ namespace datalogger
         {
             try
             {
-                comboBox_alarm_low_hum.Text = Convert.ToDouble(comboBox_alarm_low_hum.Text).ToString("0.0");
+                comboBox_alarm_low_hum.Text = Convert.ToDouble(comboBox_alarm_low_hum.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
             catch (System.Exception)
             {
@@ -919,7 +920,7 @@ namespace datalogger
         #region textBox_Trip
         private void textBox_message_TextChanged(object sender, EventArgs e)
         {
-            if (textBox_message.Text.Length >= 240)
+            if (Encoding.Default.GetBytes(textBox_message.Text).Length >= 240)
             {
                 // The trip note limit is counted in bytes of the system ANSI code page
                 // (Encoding.Default), not in characters, so a double-byte Chinese character uses
@@ -1003,9 +1004,11 @@ namespace datalogger
             {
                 // Speak is synchronous and blocks the UI until the phrase has been spoken; nothing
                 // is spoken unless the sound box is checked.
-                SpeechSynthesizer speech_say = new SpeechSynthesizer();
-                speech_say.SetOutputToDefaultAudioDevice();
-                speech_say.Speak(str);
+                using (SpeechSynthesizer speech_say = new SpeechSynthesizer())
+                {
+                    speech_say.SetOutputToDefaultAudioDevice();
+                    speech_say.Speak(str);
+                }
             }
         }
         #endregion

@@ -78,7 +78,8 @@ namespace datalogger
             string text;
             if (File.Exists("log.bin"))
             {
-                text = File.ReadAllText("log.bin");
+                // log.bin holds one line; its line break is no part of the name and password
+                text = File.ReadAllText("log.bin").TrimEnd('\r', '\n');
                 return text;
             }
             sercty.sw = File.AppendText("log.bin");
@@ -90,8 +91,8 @@ namespace datalogger
 
         public static bool check(string str_text_name, string str_text_psw)
         {
-            string text = sercty.name_psw(str_text_name, str_text_psw);
-            return text == sercty.file_psw || (str_text_name == sercty.org_name && str_text_psw == sercty.org_psw);
+            string text = sercty.name_psw(str_text_name, str_text_psw).TrimEnd('\r', '\n');
+            return text == sercty.file_psw;
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -147,6 +147,31 @@ namespace datalogger.Tests
         }
 
         [Fact]
+        public void a_file_without_trip_information_saves_both_reports()
+        {
+            File.Copy("/usr/share/fonts/truetype/arphic-gbsn00lp/gbsn00lp.ttf", "simhei.ttf");
+            string path = logger_file(false);
+            File.WriteAllLines(path, Array.FindAll(File.ReadAllLines(path), line => !line.StartsWith("Trip")));
+            detail_data viewer = open_viewer();
+            drop(viewer, path);
+            Assert.Empty(ui.answering_dialogs(() => ui.raise(viewer, "save_button_Click")));
+            Assert.Single(Directory.GetFiles(dir, "TS0000007-*.pdf"));
+            Assert.Single(Directory.GetFiles(dir, "TS0000007-*.xls"));
+        }
+
+        [Fact]
+        public void a_file_another_program_holds_shows_the_file_error()
+        {
+            string path = logger_file(false);
+            detail_data viewer = open_viewer();
+            using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                var dialogs = ui.answering_dialogs(() => drop(viewer, path));
+                Assert.Contains(viewer.file_error[1], dialogs[0]);
+            }
+        }
+
+        [Fact]
         public void a_file_with_a_bad_line_shows_the_file_error()
         {
             detail_data viewer = open_viewer();

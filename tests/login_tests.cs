@@ -52,6 +52,9 @@ namespace datalogger.Tests
         public void after_a_change_the_new_password_is_accepted()
         {
             open_login("", "");
+            // A second start reads log.bin back
+            open_login("", "");
+            Assert.True(sercty.check("tempsir", "123456"));
             passwordchange change = new passwordchange();
             ui.raise(change, "passwordchange_Load");
             ui.get<TextBox>(change, "textBox_name").Text = "tempsir";
@@ -68,6 +71,7 @@ namespace datalogger.Tests
             open_login("", "");
             Assert.True(sercty.check("tempsir", "secret7"));
             Assert.False(sercty.check("tempsir", "secret8"));
+            Assert.False(sercty.check("tempsir", "123456"));
         }
     }
 }

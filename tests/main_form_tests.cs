@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -110,11 +112,39 @@ namespace datalogger.Tests
             Assert.Equal("设备信息", text(form, "label_device_info"));
             Assert.Equal("时", text(form, "comboBox_interval_unit"));
             Assert.Equal("配置", text(form, "button_write"));
+            // The same language again keeps every choice
+            ui.raise(form, "中文ToolStripMenuItem1_Click");
+            Assert.Equal("时", text(form, "comboBox_interval_unit"));
 
             ui.raise(form, "englishToolStripMenuItem1_Click");
             Assert.Equal("en", File.ReadAllText("lang.bin"));
             Assert.Equal("DEVICE INFORMATION", text(form, "label_device_info"));
             Assert.Equal("Hour", text(form, "comboBox_interval_unit"));
+            set(form, "comboBox_interval_unit", "Sec");
+            ui.raise(form, "englishToolStripMenuItem1_Click");
+            Assert.Equal("Sec", text(form, "comboBox_interval_unit"));
+            Assert.Equal("Single", text(form, "comboBox_alarm_type1"));
+        }
+
+        [Fact]
+        public void a_decimal_keeps_its_point_under_a_comma_culture()
+        {
+            main_form form = open_main_form();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                set(form, "textBox_device_temp_low", "3.5");
+                ui.raise(form, "textBox_device_temp_low_Leave");
+                Assert.Equal("3.5", text(form, "textBox_device_temp_low"));
+                set(form, "comboBox_alarm_temp1", "8.5");
+                ui.raise(form, "comboBox_alarm_temp1_Leave");
+                Assert.Equal("8.5", text(form, "comboBox_alarm_temp1"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -4,7 +4,7 @@ using System;
 
 namespace System.Speech.Synthesis
 {
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         public void SetOutputToDefaultAudioDevice()
         {
@@ -13,6 +13,10 @@ namespace System.Speech.Synthesis
         public void Speak(string textToSpeak)
         {
             Console.WriteLine(textToSpeak);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }
