@@ -46,10 +46,10 @@ namespace datalogger
             this.InitializeComponent();
         }
 
-        private void save_Load(object sender, EventArgs e)
+        private void sercty_Load(object sender, EventArgs e)
         {
-            sercty.start_main_form = false;
-            sercty.file_psw = sercty.get_org_name_password();
+            start_main_form = false;
+            file_psw = get_org_name_password();
             if (File.Exists("lang.bin"))
             {
                 string text = File.ReadAllText("lang.bin");
@@ -75,34 +75,31 @@ namespace datalogger
 
         public static string get_org_name_password()
         {
-            string text;
             if (File.Exists("log.bin"))
             {
                 // log.bin holds one line; its line break is no part of the name and password
-                text = File.ReadAllText("log.bin").TrimEnd('\r', '\n');
-                return text;
+                return File.ReadAllText("log.bin").TrimEnd('\r', '\n');
             }
-            sercty.sw = File.AppendText("log.bin");
-            text = sercty.name_psw(sercty.org_name, sercty.org_psw);
-            sercty.sw.WriteLine(text);
-            sercty.sw.Close();
+            sw = File.AppendText("log.bin");
+            string text = name_psw(org_name, org_psw);
+            sw.WriteLine(text);
+            sw.Close();
             return text;
         }
 
         public static bool check(string str_text_name, string str_text_psw)
         {
-            string text = sercty.name_psw(str_text_name, str_text_psw).TrimEnd('\r', '\n');
-            return text == sercty.file_psw;
+            return name_psw(str_text_name, str_text_psw).TrimEnd('\r', '\n') == file_psw;
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            if (sercty.check(this.textBox_name.Text, this.textBox_psw.Text))
+            if (check(this.textBox_name.Text, this.textBox_psw.Text))
             {
-                datalogger.main_form.open_sercty = this.textBox_psw.Text;
-                main_form main_form = new main_form();
+                main_form.open_sercty = this.textBox_psw.Text;
+                main_form form = new main_form();
                 base.Visible = false;
-                main_form.ShowDialog();
+                form.ShowDialog();
                 this.Close();
                 return;
             }
@@ -119,36 +116,36 @@ namespace datalogger
             this.label_notice.ForeColor = Color.FromArgb(255, 3, 32);
         }
 
-        public static string name_psw(string str1, string str2)
+        public static string name_psw(string name, string psw)
         {
-            byte[] bytes = Encoding.Unicode.GetBytes(str1);
-            byte[] bytes2 = Encoding.Unicode.GetBytes(str2);
-            byte[] array;
-            if (bytes.Length > bytes2.Length)
+            byte[] name_bytes = Encoding.Unicode.GetBytes(name);
+            byte[] psw_bytes = Encoding.Unicode.GetBytes(psw);
+            byte[] result;
+            if (name_bytes.Length > psw_bytes.Length)
             {
-                array = new byte[bytes.Length];
-                for (int i = 0; i < bytes2.Length; i++)
+                result = new byte[name_bytes.Length];
+                for (int i = 0; i < psw_bytes.Length; i++)
                 {
-                    array[i] = (byte)(bytes[i] ^ bytes2[i]);
+                    result[i] = (byte)(name_bytes[i] ^ psw_bytes[i]);
                 }
-                for (int i = bytes2.Length; i < bytes.Length; i++)
+                for (int i = psw_bytes.Length; i < name_bytes.Length; i++)
                 {
-                    array[i] = (byte)(bytes[i] ^ 85);
+                    result[i] = (byte)(name_bytes[i] ^ 85);
                 }
             }
             else
             {
-                array = new byte[bytes2.Length];
-                for (int i = 0; i < bytes.Length; i++)
+                result = new byte[psw_bytes.Length];
+                for (int i = 0; i < name_bytes.Length; i++)
                 {
-                    array[i] = (byte)(bytes2[i] ^ bytes[i]);
+                    result[i] = (byte)(psw_bytes[i] ^ name_bytes[i]);
                 }
-                for (int i = bytes.Length; i < bytes2.Length; i++)
+                for (int i = name_bytes.Length; i < psw_bytes.Length; i++)
                 {
-                    array[i] = (byte)(bytes2[i] ^ 85);
+                    result[i] = (byte)(psw_bytes[i] ^ 85);
                 }
             }
-            return Encoding.Unicode.GetString(array);
+            return Encoding.Unicode.GetString(result);
         }
 
         private void timer_notice_Tick(object sender, EventArgs e)
@@ -166,11 +163,11 @@ namespace datalogger
             base.Visible = false;
             passwordchange passwordchange = new passwordchange();
             passwordchange.ShowDialog();
-            if (sercty.start_main_form)
+            if (start_main_form)
             {
-                main_form main_form = new main_form();
+                main_form form = new main_form();
                 base.Visible = false;
-                main_form.ShowDialog();
+                form.ShowDialog();
                 this.Close();
                 return;
             }
@@ -240,7 +237,7 @@ namespace datalogger
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.MaximizeBox = false;
             this.Name = "sercty";
-            base.Load += new EventHandler(save_Load);
+            base.Load += new EventHandler(sercty_Load);
             ((System.ComponentModel.ISupportInitialize)this.pictureBox_change).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();

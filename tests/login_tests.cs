@@ -13,7 +13,7 @@ namespace datalogger.Tests
         static sercty open_login(string name, string password)
         {
             sercty login = new sercty();
-            ui.raise(login, "save_Load");
+            ui.raise(login, "sercty_Load");
             ui.get<TextBox>(login, "textBox_name").Text = name;
             ui.get<TextBox>(login, "textBox_psw").Text = password;
             return login;
