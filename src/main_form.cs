@@ -220,7 +220,7 @@ namespace datalogger
         /// </summary>
         private void main_form_FormClosed(object sender, FormClosedEventArgs e)
         {
-            usb_class.Dispost();
+            usb_class.Dispose();
         }
         #endregion
 

@@ -158,11 +158,11 @@ namespace datalogger
         public int hardware_check()
         {
             const int use_days = 365;                    //出厂后建议使用天数
-            byte[] buf = new byte[65];
-            byte[] r_buf = new byte[65];
+            byte[] buf = new byte[usb_class.report_len];
+            byte[] r_buf = new byte[usb_class.report_len];
             uint Length = 0;
             HW_device_check_ok = 0;
-            if (!usb_class.usb_write_cmd(3, 0, 0, 50, buf, ref Length) || !usb_class.usb_read_data(r_buf, 65, ref Length, 2000) || r_buf[1] != 3)
+            if (!usb_class.usb_write_cmd(3, 0, 0, usb_class.data_len, buf, ref Length) || !usb_class.usb_read_data(r_buf, usb_class.report_len, ref Length, 2000) || r_buf[1] != 3)
             {
                 label_hardware_status.Text = "";
                 return 0;
@@ -361,14 +361,14 @@ namespace datalogger
         /// </summary>
         public int write_data_to_device(byte cmd, byte[] buf, ushort len, uint addr, byte flags)
         {
-            byte[] r_buf = new byte[65];
+            byte[] r_buf = new byte[usb_class.report_len];
             uint Length = 0;
             for (int offset = 0; offset < len; offset += usb_class.data_len)
             {
                 byte[] chunk = new byte[Math.Min(usb_class.data_len, len - offset)];
                 Array.Copy(buf, offset, chunk, 0, chunk.Length);
                 if (!usb_class.usb_write_cmd(cmd, addr + (uint)offset, flags, len, chunk, ref Length)
-                    || !usb_class.usb_read_data(r_buf, 65, ref Length, 5000)
+                    || !usb_class.usb_read_data(r_buf, usb_class.report_len, ref Length, 5000)
                     || r_buf[1] != cmd || r_buf[2] != 0)
                 {
                     msgbox_error_show(waring_device_write_error_str[worldwide_index], error_str[worldwide_index], sure_str[worldwide_index]);

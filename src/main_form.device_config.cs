@@ -27,7 +27,7 @@ namespace datalogger
             int config_len;
 
             byte config_flags;
-            byte[] buf = new byte[65];//临时缓存
+            byte[] buf = new byte[usb_class.report_len];//临时缓存
 
             int j;
             /*--------------------------------------------------------*/
@@ -176,9 +176,9 @@ namespace datalogger
             notice_device_set(Color.Black, notice_device_flash_erasing_str[worldwide_index]);
             // Lets the form repaint the "erasing" notice before the blocking write call.
             Application.DoEvents();
-            // Command 16 erases the device memory. It sends 50 bytes from the still-zeroed buf.
-            // Everything after this point runs on a unit whose old data is gone.
-            i = write_data_to_device(16, buf, 50, 0, config_flags);
+            // Command 16 erases the device memory. It sends one report's data bytes from the
+            // still-zeroed buf. Everything after this point runs on a unit whose old data is gone.
+            i = write_data_to_device(16, buf, usb_class.data_len, 0, config_flags);
             if (0 == i)                                                                //擦除设备失败
             {
                 sound("注意:格式化失败!");//语音播报
@@ -299,8 +299,8 @@ namespace datalogger
         /*-----------------------------------------------------------------------------------*/
         public int get_config()
         {
-            byte[] buf = new byte[65];//临时缓存
-            byte[] r_buf = new byte[65];//临时缓存
+            byte[] buf = new byte[usb_class.report_len];//临时缓存
+            byte[] r_buf = new byte[usb_class.report_len];//临时缓存
             bool success = false;
             uint Length = 0;
             int i;
@@ -315,7 +315,7 @@ namespace datalogger
             }
             // Any failed read, even after some reports have arrived, returns 0. s_back_hid_config
             // may then be partly overwritten.
-            success = usb_class.usb_read_data(r_buf, 65, ref Length, 2000);
+            success = usb_class.usb_read_data(r_buf, usb_class.report_len, ref Length, 2000);
             if (!success)
             {
                 msgbox_error_show(waring_device_error_read_config_data_str[worldwide_index], error_str[worldwide_index], sure_str[worldwide_index]);
@@ -323,12 +323,12 @@ namespace datalogger
             }
             fixed (byte* p = usb_class.s_back_hid_config.buf.all_data)
             {
-                for (i = 0; i < 50; i++)
+                for (i = 0; i < usb_class.data_len; i++)
                 {
-                    p[i] = r_buf[i + 13];
+                    p[i] = r_buf[i + usb_class.data_offset];
                 }
             }
-            success = usb_class.usb_read_data(r_buf, 65, ref Length, 2000);
+            success = usb_class.usb_read_data(r_buf, usb_class.report_len, ref Length, 2000);
             if (!success)
             {
                 msgbox_error_show(waring_device_error_read_config_data_str[worldwide_index], error_str[worldwide_index], sure_str[worldwide_index]);
@@ -336,12 +336,12 @@ namespace datalogger
             }
             fixed (byte* p = usb_class.s_back_hid_config.buf.all_data)
             {
-                for (i = 0; i < 50; i++)
+                for (i = 0; i < usb_class.data_len; i++)
                 {
-                    p[i + 50] = r_buf[i + 13];
+                    p[i + usb_class.data_len] = r_buf[i + usb_class.data_offset];
                 }
             }
-            success = usb_class.usb_read_data(r_buf, 65, ref Length, 2000);
+            success = usb_class.usb_read_data(r_buf, usb_class.report_len, ref Length, 2000);
             if (!success)
             {
                 msgbox_error_show(waring_device_error_read_config_data_str[worldwide_index], error_str[worldwide_index], sure_str[worldwide_index]);
@@ -349,12 +349,12 @@ namespace datalogger
             }
             fixed (byte* p = usb_class.s_back_hid_config.buf.all_data)
             {
-                for (i = 0; i < 50; i++)
+                for (i = 0; i < usb_class.data_len; i++)
                 {
-                    p[i + 50 + 50] = r_buf[i + 13];
+                    p[i + 2 * usb_class.data_len] = r_buf[i + usb_class.data_offset];
                 }
             }
-            success = usb_class.usb_read_data(r_buf, 65, ref Length, 2000);
+            success = usb_class.usb_read_data(r_buf, usb_class.report_len, ref Length, 2000);
             if (!success)
             {
                 msgbox_error_show(waring_device_error_read_config_data_str[worldwide_index], error_str[worldwide_index], sure_str[worldwide_index]);
@@ -365,7 +365,7 @@ namespace datalogger
                 for (i = 0; i < 42; i++)
                 {
                     // The last report supplies only 42 bytes, which fill offsets 150 to 191.
-                    p[i + 50 + 50 + 50] = r_buf[i + 13];
+                    p[i + 3 * usb_class.data_len] = r_buf[i + usb_class.data_offset];
                 }
             }
             return 1;

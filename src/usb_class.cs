@@ -126,12 +126,12 @@ namespace datalogger
             {
                 if (stream == fs)
                 {
-                    Dispost();
+                    Dispose();
                 }
             }
         }
 
-        public void Dispost()
+        public void Dispose()
         {
             HidHandle = 0;
             if (stream != null)
@@ -176,7 +176,7 @@ namespace datalogger
             }
             catch (Exception)
             {
-                Dispost();
+                Dispose();
                 return false;
             }
             Length = report_len;
