@@ -57,7 +57,7 @@ namespace datalogger
             }
             comboBox_start_delay.Text = "1";
             comboBox_start_delay_unit.Text = "Min";
-            dateTimePicker_t.Text = DateTime.Now.ToLongTimeString().ToString();
+            dateTimePicker_t.Text = DateTime.Now.ToLongTimeString();
 
             // Record interval choices start at 1; zero is not offered.
             for (int32_temp = 1; int32_temp < 100; int32_temp++)
@@ -488,7 +488,7 @@ namespace datalogger
         private void comboBox_start_mode_temp_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 if (e.KeyChar == '.')
                 {
@@ -521,7 +521,7 @@ namespace datalogger
         private void comboBox_start_mode_temp_h_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 if (e.KeyChar == '.')
                 {
@@ -555,9 +555,9 @@ namespace datalogger
         /// </summary>
         private void comboBox_start_delay_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8)
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back)
             {
-                if (comboBox_start_delay.Text.Length > 2 && e.KeyChar != 8)
+                if (comboBox_start_delay.Text.Length > 2 && e.KeyChar != (char)Keys.Back)
                 {
                     e.Handled = true;
                 }
@@ -573,9 +573,9 @@ namespace datalogger
         /// </summary>
         private void comboBox_interval_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8)
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back)
             {
-                if (e.KeyChar != 8)
+                if (e.KeyChar != (char)Keys.Back)
                 {
                     if (comboBox_interval.Text.Length > 2)
                     {
@@ -598,7 +598,7 @@ namespace datalogger
         {
             if (!(char.IsNumber(e.KeyChar)))
             {
-                if (e.KeyChar == 8)
+                if (e.KeyChar == (char)Keys.Back)
                     return;
                 else
                     e.Handled = true;
@@ -611,7 +611,7 @@ namespace datalogger
         {
             if (!(char.IsNumber(e.KeyChar)))
             {
-                if (e.KeyChar == 8)
+                if (e.KeyChar == (char)Keys.Back)
                     return;
                 else
                     e.Handled = true;
@@ -622,7 +622,7 @@ namespace datalogger
         {
             if (!(char.IsNumber(e.KeyChar)))
             {
-                if (e.KeyChar == 8)
+                if (e.KeyChar == (char)Keys.Back)
                     return;
                 else
                     e.Handled = true;
@@ -633,7 +633,7 @@ namespace datalogger
         {
             if (!(char.IsNumber(e.KeyChar)))
             {
-                if (e.KeyChar == 8)
+                if (e.KeyChar == (char)Keys.Back)
                     return;
                 else
                     e.Handled = true;
@@ -642,7 +642,7 @@ namespace datalogger
         private void comboBox_alarm_high_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 if (e.KeyChar == '.')
                 {
@@ -673,7 +673,7 @@ namespace datalogger
         private void comboBox_alarm_temp1_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 if (e.KeyChar == '.')
                 {
@@ -702,7 +702,7 @@ namespace datalogger
         private void comboBox_alarm_temp2_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 if (e.KeyChar == '.')
                 {
@@ -731,7 +731,7 @@ namespace datalogger
         private void comboBox_alarm_temp3_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 if (e.KeyChar == '.')
                 {
@@ -763,7 +763,7 @@ namespace datalogger
         {
             if (!(char.IsNumber(e.KeyChar)))
             {
-                if (e.KeyChar == 8)
+                if (e.KeyChar == (char)Keys.Back)
                     return;
                 else
                     e.Handled = true;
@@ -777,7 +777,7 @@ namespace datalogger
         private void comboBox_alarm_high_hum_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -807,7 +807,7 @@ namespace datalogger
         private void comboBox_alarm_low_hum_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = true;
-            if (char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.')
+            if (char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -948,7 +948,7 @@ namespace datalogger
             if (Encoding.Default.GetBytes(textBox_message.Text.ToCharArray()).Length >= 240)
             {
                 e.Handled = true;
-                if (e.KeyChar == 8)
+                if (e.KeyChar == (char)Keys.Back)
                 {
                     e.Handled = false;
                 }

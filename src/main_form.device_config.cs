@@ -90,7 +90,7 @@ namespace datalogger
             /*-------------------------------------------------------------------*/
             if ((!msgbox_int_select) && (!msgbox_auto_config_select))                                                  //未选择不再提示且非自动配置
             {
-                msgbox sub_form = new msgbox { };
+                msgbox sub_form = new msgbox();
 
                 // A manual confirmation clears auto_config_flag.
                 auto_config_flag = false;
@@ -237,14 +237,14 @@ namespace datalogger
             /*---------------------*/
 
             /*-------------------------------------------------------------------*/
-            byte[] sunbuf = new byte[192];
+            byte[] config_buf = new byte[192];
             // Copies the first 192 bytes of the prepared config into a managed array for the write
             // call. all_data must hold at least 192 bytes.
             fixed (byte* p = usb_class.s_hid_config.buf.all_data)
             {
                 for (j = 0; j < 192; j++)
                 {
-                    sunbuf[j] = p[j];
+                    config_buf[j] = p[j];
                 }
             }
             config_flags = 0x0;
@@ -252,7 +252,7 @@ namespace datalogger
 
             // Command 1 writes the 192-byte config. Only after this succeeds is the unit logged
             // and announced as passed.
-            i = write_data_to_device(1, sunbuf, (ushort)sunbuf.Length, 0, config_flags);
+            i = write_data_to_device(1, config_buf, (ushort)config_buf.Length, 0, config_flags);
             if (0 == i)                                                             //配置設備失敗
             {
                 sound("警告:配置失败!");                                              //語音播報

@@ -394,9 +394,8 @@ namespace datalogger
                     comboBox_cycle.BackColor = Color.Red;
                     // Integer division here always gives 0, because interval is less than cycle,
                     // so the point label shows 0 in red.
-                    UInt32 temp = interval / cycle;
                     label_points.ForeColor = Color.Red;
-                    label_points.Text = temp.ToString();
+                    label_points.Text = (interval / cycle).ToString();
                     err = true;
                     notice_set(Color.Red, waring_interval_more_then_cycle_str[worldwide_index]);
                 }
@@ -405,8 +404,7 @@ namespace datalogger
                     comboBox_interval.BackColor = Color.Red;
                     comboBox_cycle.BackColor = Color.Red;
                     err = true;
-                    UInt32 k = (interval / cycle);
-                    label_points.Text = k.ToString();
+                    label_points.Text = (interval / cycle).ToString();
                     label_points.ForeColor = Color.Red;
                     // With no device connected the warning leaves out the number, since max_points
                     // then comes from the default HW_max_points rather than from a logger.
@@ -424,9 +422,8 @@ namespace datalogger
                     // Only a valid pair clears both boxes and shows the point count in black.
                     comboBox_interval.BackColor = Color.White;
                     comboBox_cycle.BackColor = Color.White;
-                    UInt32 temp = interval / cycle;
                     label_points.ForeColor = Color.Black;
-                    label_points.Text = temp.ToString();
+                    label_points.Text = (interval / cycle).ToString();
                 }
 
                 if (checkBox_alarm_enable1.Checked == true)
@@ -451,16 +448,16 @@ namespace datalogger
 
                     // Each alarm block flags its own empty temperature and turns it white again
                     // once it is filled.
-                    int bad_config_over_temp = 0;
+                    int alarm_temp_empty = 0;
                     if (comboBox_alarm_temp1.Text == "")
                     {
                         comboBox_alarm_temp1.BackColor = Color.Red;
                         notice_set(Color.Red, waring_alarm_null_str[worldwide_index]);
                         err = true;
-                        bad_config_over_temp = 1;
+                        alarm_temp_empty = 1;
                     }
 
-                    if (bad_config_over_temp == 0)
+                    if (alarm_temp_empty == 0)
                     {
                         comboBox_alarm_temp1.BackColor = Color.White;
                     }
@@ -484,16 +481,16 @@ namespace datalogger
                         comboBox_alarm_delay2.Select(comboBox_alarm_delay2.Text.Length, 0);
                     }
 
-                    int bad_config_below_temp = 0;
+                    int alarm_temp_empty = 0;
                     if (comboBox_alarm_temp2.Text == "")
                     {
                         comboBox_alarm_temp2.BackColor = Color.Red;
                         notice_set(Color.Red, waring_alarm_null_str[worldwide_index]);
                         err = true;
-                        bad_config_below_temp = 1;
+                        alarm_temp_empty = 1;
                     }
 
-                    if (bad_config_below_temp == 0)
+                    if (alarm_temp_empty == 0)
                     {
                         comboBox_alarm_temp2.BackColor = Color.White;
                     }
@@ -517,15 +514,15 @@ namespace datalogger
                         comboBox_alarm_delay3.Select(comboBox_alarm_delay3.Text.Length, 0);
                     }
 
-                    int bad_config1 = 0;
+                    int alarm_temp_empty = 0;
                     if (comboBox_alarm_temp3.Text == "")
                     {
                         comboBox_alarm_temp3.BackColor = Color.Red;
                         notice_set(Color.Red, waring_alarm_null_str[worldwide_index]);
                         err = true;
-                        bad_config1 = 3;
+                        alarm_temp_empty = 1;
                     }
-                    if (bad_config1 == 0)
+                    if (alarm_temp_empty == 0)
                     {
                         comboBox_alarm_temp3.BackColor = Color.White;
                     }
@@ -687,7 +684,6 @@ namespace datalogger
             }
             catch (Exception)
             {
-                ;
             }
         }
 
@@ -852,7 +848,6 @@ namespace datalogger
             }
             catch (Exception)
             {
-                ;
             }
         }
         /// <summary>

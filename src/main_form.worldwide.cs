@@ -810,7 +810,7 @@ namespace datalogger
         {
             //两个小数点
             e.Handled = true;
-            if (Char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 // A '.' is accepted only if the text has none yet and the caret is not at position
                 // 0. The check looks at the existing text, so a selected '.' being typed over
@@ -848,7 +848,8 @@ namespace datalogger
             {
                 textBox_device_temp_low.Text = Convert.ToDouble(textBox_device_temp_low.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
-            catch (Exception ex)            {
+            catch (Exception)
+            {
             }
         }
 
@@ -856,7 +857,7 @@ namespace datalogger
         {
             //两个小数点
             e.Handled = true;
-            if (Char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '-')
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.' || e.KeyChar == '-')
             {
                 if (e.KeyChar == '.')
                 {
@@ -883,7 +884,7 @@ namespace datalogger
             {
                 textBox_device_temp_high.Text = Convert.ToDouble(textBox_device_temp_high.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -894,7 +895,7 @@ namespace datalogger
         {
             //两个小数点
             e.Handled = true;
-            if (Char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.')
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -925,7 +926,7 @@ namespace datalogger
             {
                 textBox_device_hum_low.Text = Convert.ToDouble(textBox_device_hum_low.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -934,7 +935,7 @@ namespace datalogger
         {
             //两个小数点
             e.Handled = true;
-            if (Char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.')
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -962,7 +963,7 @@ namespace datalogger
                 textBox_device_hum_high.Text = Convert.ToDouble(textBox_device_hum_high.Text, CultureInfo.InvariantCulture).ToString("0.0", CultureInfo.InvariantCulture);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -973,7 +974,7 @@ namespace datalogger
         {
             //两个小数点
             e.Handled = true;
-            if (Char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.')
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -1004,7 +1005,7 @@ namespace datalogger
             {
                 textBox_device_voltage_low.Text = Convert.ToDouble(textBox_device_voltage_low.Text, CultureInfo.InvariantCulture).ToString("0.00", CultureInfo.InvariantCulture);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -1012,7 +1013,7 @@ namespace datalogger
         {
             //两个小数点
             e.Handled = true;
-            if (Char.IsNumber(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.')
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.')
             {
                 if (e.KeyChar == '.')
                 {
@@ -1040,7 +1041,7 @@ namespace datalogger
                 textBox_device_voltage_high.Text = Convert.ToDouble(textBox_device_voltage_high.Text, CultureInfo.InvariantCulture).ToString("0.00", CultureInfo.InvariantCulture);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
