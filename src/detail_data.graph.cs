@@ -55,12 +55,12 @@ namespace datalogger
                     pen_down_line_blue.Color = System.Drawing.Color.Red;
                 }
 
-                Brush br_text_gray = new SolidBrush(System.Drawing.Color.Black);
-                Font draw_font_8_ = new Font("Arial", draw_font_size_fix);
+                Brush br_text_black = new SolidBrush(System.Drawing.Color.Black);
+                Font draw_font = new Font("Arial", draw_font_size_fix);
 
                 Pen pen_mark_green = new Pen(System.Drawing.Color.DarkGreen, 1);
 
-                Font draw_font_14 = new Font("Arial", scale_font_size);
+                Font scale_font = new Font("Arial", scale_font_size);
 
                 float height_rate = 10;
                 float m0 = 8 * height_rate / 10;
@@ -90,12 +90,12 @@ namespace datalogger
                 {
                     // Two unit captions side by side: the temperature unit above its labels, and
                     // %RH above the humidity labels.
-                    gh.DrawString("[" + new_all.temp_unit_c_f + "]", draw_font_14, br_text_gray, x0 - 1 * draw_font_size_fix - 8 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
-                    gh.DrawString("[%RH]", draw_font_14, br_text_gray, x0 - 1 * draw_font_size_fix - 4 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
+                    gh.DrawString("[" + new_all.temp_unit_c_f + "]", scale_font, br_text_black, x0 - 1 * draw_font_size_fix - 8 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
+                    gh.DrawString("[%RH]", scale_font, br_text_black, x0 - 1 * draw_font_size_fix - 4 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
                 }
                 else
                 {
-                    gh.DrawString("[" + new_all.temp_unit_c_f + "]", draw_font_14, br_text_gray, x0 - 2 * draw_font_size_fix - 6 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
+                    gh.DrawString("[" + new_all.temp_unit_c_f + "]", scale_font, br_text_black, x0 - 2 * draw_font_size_fix - 6 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
                 }
 
                 // Draw Y-axis labels and X-axis labels
@@ -107,12 +107,12 @@ namespace datalogger
                         // scale maximum is built as the minimum plus ten intervals, the eleventh
                         // label equals min_temp_graph; with a maximum of 20 and interval 3 the
                         // labels run 20, 17, … , -10.
-                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font_8_, br_text_gray, x0 - 8 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix);
-                        gh.DrawString((max_hum_graph - interval_hum_graph * i).ToString(), draw_font_8_, br_text_gray, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix);
+                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font, br_text_black, x0 - 8 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix);
+                        gh.DrawString((max_hum_graph - interval_hum_graph * i).ToString(), draw_font, br_text_black, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix);
                     }
                     else
                     {
-                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font_8_, br_text_gray, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix);
+                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font, br_text_black, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix);
                     }
                 }
 
@@ -122,8 +122,8 @@ namespace datalogger
                     // index, so the two match only for evenly logged data. The tenth of the span
                     // is whole ticks, so the last label can fall a few ticks before the last
                     // reading.
-                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("yy/MM/dd"), draw_font_8_, br_text_gray, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + draw_font_size_fix);
-                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("HH:mm:ss"), draw_font_8_, br_text_gray, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + 3 * draw_font_size_fix);
+                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("yy/MM/dd"), draw_font, br_text_black, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + draw_font_size_fix);
+                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("HH:mm:ss"), draw_font, br_text_black, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + 3 * draw_font_size_fix);
                 }
 
                 float[] mark_x = new float[8];
@@ -176,9 +176,9 @@ namespace datalogger
                         // the humidity legend can take the lower row that the temperature-only
                         // layout uses.
                         gh.DrawLine(pen_legend_high, x0 + x_inch - 14 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2, x0 + x_inch - 17 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
                         gh.DrawLine(pen_legend_low, x0 + x_inch - 5 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2, x0 + x_inch - 8 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
                     }
                     else
                     {
@@ -187,9 +187,9 @@ namespace datalogger
                         y = (float)(y0 + y_inch - (new_all.th_temp_alarm_rang_low - min_temp_graph) * y_inch / (max_temp_graph - min_temp_graph));
                         gh.DrawLine(pen_down_line_blue, x0, y, x0 + x_inch, y);
                         gh.DrawLine(pen_legend_high, x0 + x_inch - 14 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 17 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                         gh.DrawLine(pen_legend_low, x0 + x_inch - 5 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 8 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                     }
                 }
 
@@ -212,9 +212,9 @@ namespace datalogger
                         y = (float)(y0 + y_inch - (new_all.th_hum_alarm_rang_low - min_hum_graph) * y_inch / (max_hum_graph - min_hum_graph));
                         gh.DrawLine(pen_down_line_blue, x0, y, x0 + x_inch, y);
                         gh.DrawLine(pen_legend_high, x0 + x_inch - 14 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 17 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_hum_alarm_rang_high.ToString("0.0") + "%]", draw_font_8_, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_hum_alarm_rang_high.ToString("0.0") + "%]", draw_font, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                         gh.DrawLine(pen_legend_low, x0 + x_inch - 5 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 8 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_hum_alarm_rang_low.ToString("0.0") + "%]", draw_font_8_, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_hum_alarm_rang_low.ToString("0.0") + "%]", draw_font, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                     }
                 }
 
@@ -252,7 +252,7 @@ namespace datalogger
                 for (int i = 0; i < mark_count; i++)
                 {
                     gh.DrawLine(pen_mark_green, mark_x[i], y0, mark_x[i], y0 + y_inch);
-                    gh.DrawString((i + 1).ToString(), draw_font_8_, br_text_gray, mark_x[i] - draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix);
+                    gh.DrawString((i + 1).ToString(), draw_font, br_text_black, mark_x[i] - draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix);
                 }
 
                 // The frame is drawn after the curves so that it lies on top of them.
@@ -294,8 +294,8 @@ namespace datalogger
                 pen_light_dash.DashStyle = System.Drawing.Drawing2D.DashStyle.Custom;
                 pen_light_dash.DashPattern = new float[] { 5, 5 };
 
-                Brush br_text_gray = new SolidBrush(System.Drawing.Color.Black);
-                Font draw_font_8_ = new Font("Arial", draw_font_size_fix);
+                Brush br_text_black = new SolidBrush(System.Drawing.Color.Black);
+                Font draw_font = new Font("Arial", draw_font_size_fix);
 
                 Pen pen_mark_green = new Pen(System.Drawing.Color.DarkGreen, 1);
 
@@ -310,7 +310,7 @@ namespace datalogger
                     pen_down_line_blue.Color = System.Drawing.Color.Red;
                 }
 
-                Font draw_font_10 = new Font("Arial", scale_font_size);
+                Font scale_font = new Font("Arial", scale_font_size);
 
                 float height_rate = 10;
                 float m0 = 8 * height_rate / 10;
@@ -331,7 +331,7 @@ namespace datalogger
                 }
 
                 // Only the temperature unit caption is drawn here, even in humidity mode.
-                gh.DrawString("[" + new_all.temp_unit_c_f + "]", draw_font_10, br_text_gray, x0 - 5 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
+                gh.DrawString("[" + new_all.temp_unit_c_f + "]", scale_font, br_text_black, x0 - 5 * draw_font_size_fix, y0 - 4 * draw_font_size_fix);
 
                 // Draw Y-axis labels and X-axis labels
                 for (int i = 0; i < 11; i++)
@@ -340,19 +340,19 @@ namespace datalogger
                     {
                         // draw_font_size_fix * 4 / 5 is integer arithmetic: 8 * 4 / 5 = 6, so each
                         // label is raised 6 pixels from its grid line.
-                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font_8_, br_text_gray, x0 - 8 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix * 4 / 5);
-                        gh.DrawString((max_hum_graph - interval_hum_graph * i).ToString(), draw_font_8_, br_text_gray, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix * 4 / 5);
+                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font, br_text_black, x0 - 8 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix * 4 / 5);
+                        gh.DrawString((max_hum_graph - interval_hum_graph * i).ToString(), draw_font, br_text_black, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix * 4 / 5);
                     }
                     else
                     {
-                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font_8_, br_text_gray, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix * 4 / 5);
+                        gh.DrawString((max_temp_graph - interval_graph * i).ToString(), draw_font, br_text_black, x0 - 4 * draw_font_size_fix, y0 + i * y_inch / 10 - draw_font_size_fix * 4 / 5);
                     }
                 }
 
                 for (int i = 0; i < 11; i++)
                 {
-                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("yy/MM/dd"), draw_font_8_, br_text_gray, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + draw_font_size_fix);
-                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("HH:mm:ss"), draw_font_8_, br_text_gray, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + 3 * draw_font_size_fix);
+                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("yy/MM/dd"), draw_font, br_text_black, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + draw_font_size_fix);
+                    gh.DrawString(date1_graph.AddTicks(date1_date2_ticks * i).ToString("HH:mm:ss"), draw_font, br_text_black, x0 + i * x_inch / 10 - 3 * draw_font_size_fix, y0 + y_inch + 3 * draw_font_size_fix);
                 }
 
                 float[] mark_x = new float[8];
@@ -390,16 +390,16 @@ namespace datalogger
                     if (hum_flag == 1)
                     {
                         gh.DrawLine(pen_legend_high, x0 + x_inch - 14 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2, x0 + x_inch - 17 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
                         gh.DrawLine(pen_legend_low, x0 + x_inch - 5 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2, x0 + x_inch - 8 * draw_font_size_fix, y0 - 2 * draw_font_size_fix - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 4 * draw_font_size_fix - draw_font_size_fix / 4);
                     }
                     else
                     {
                         gh.DrawLine(pen_legend_high, x0 + x_inch - 14 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 17 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_high.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                         gh.DrawLine(pen_legend_low, x0 + x_inch - 5 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 8 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font_8_, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_temp_alarm_rang_low.ToString("0.0") + new_all.temp_unit_c_f + "]", draw_font, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                     }
                 }
 
@@ -424,9 +424,9 @@ namespace datalogger
                         y = (float)(y0 + y_inch - (new_all.th_hum_alarm_rang_low - min_hum_graph) * y_inch / (max_hum_graph - min_hum_graph));
                         gh.DrawLine(pen_down_line_blue, x0, y, x0 + x_inch, y);
                         gh.DrawLine(pen_legend_high, x0 + x_inch - 14 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 17 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_hum_alarm_rang_high.ToString("0.0") + "%]", draw_font_8_, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_hum_alarm_rang_high.ToString("0.0") + "%]", draw_font, br_legend_high, x0 + x_inch - 14 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                         gh.DrawLine(pen_legend_low, x0 + x_inch - 5 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2, x0 + x_inch - 8 * draw_font_size_fix, y0 - 3 * draw_font_size_fix / 2);
-                        gh.DrawString("[" + new_all.th_hum_alarm_rang_low.ToString("0.0") + "%]", draw_font_8_, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
+                        gh.DrawString("[" + new_all.th_hum_alarm_rang_low.ToString("0.0") + "%]", draw_font, br_legend_low, x0 + x_inch - 5 * draw_font_size_fix + draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix - draw_font_size_fix / 4);
                     }
                 }
 
@@ -460,7 +460,7 @@ namespace datalogger
                 for (int i = 0; i < mark_count; i++)
                 {
                     gh.DrawLine(pen_mark_green, mark_x[i], y0, mark_x[i], y0 + y_inch);
-                    gh.DrawString((i + 1).ToString(), draw_font_8_, br_text_gray, mark_x[i] - draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix);
+                    gh.DrawString((i + 1).ToString(), draw_font, br_text_black, mark_x[i] - draw_font_size_fix / 2, y0 - 2 * draw_font_size_fix);
                 }
             }
             catch
