@@ -244,15 +244,12 @@ namespace datalogger
         public string[] label_average_cn_en = { "平均: ", "Average: " };
         public string[] label_start_time_cn_en = { "起始时间:", "Start Time:" };
         public string[] label_stop_time_cn_en = { "结束时间:", "Stop Time:" };
-        public string[] button_serial_cn_en = { "保存", "SAVE" };
+        public string[] save_button_cn_en = { "保存", "SAVE" };
         public string[] label_tuofang_cn_en = { "csv文件拖放到此处", "Drag and drop csv files here" };
         public string[] groupbox_graph_cn_en = { "图形", "Picture" };
 
         // Variables for CSV File Handling
-        private string str_csv_file_all;
-        private StreamWriter sw_all;
         private StreamReader sr_all;
-        private FileStream fs_all;
 
         // Log Type
         public int hum_flag = 0; // 0: Temperature only, 1: Temperature and Humidity
@@ -275,7 +272,7 @@ namespace datalogger
             // reset first. Without the Clear, readings would pile up across calls.
             list_all.Clear();
             origal_all.mark_nums = 0;
-            // A file without a trip information line has none, and keeps none of the last file's
+            // A file without a trip information line keeps none of the last file's
             origal_all.trip_info = "";
 
             // Forces delimiter detection again, since a newly dropped file may use the other

@@ -32,8 +32,7 @@ namespace datalogger
 
                 // The file is read again from disk on each save, so list_all reflects its current
                 // contents. A return of 0 means get_csv_file has already reported the error.
-                int a = get_csv_file(file_path_all);
-                if (a == 0)
+                if (get_csv_file(file_path_all) == 0)
                 {
                     MessageBox.Show(file_error[lang]);
                     return;
@@ -318,7 +317,7 @@ namespace datalogger
                 }
                 pdf_stream = new FileStream(new_all.serial_number + time_suffix + ".pdf", FileMode.Create);
                 PdfWriter writer = PdfWriter.GetInstance(document, pdf_stream);
-                writer.SetEncryption(true, null, " ", 2068);
+                writer.SetEncryption(true, null, " ", PdfWriter.ALLOW_PRINTING | PdfWriter.ALLOW_COPY);
                 // One summary page plus data pages of 600 readings each, i.e. ceil(count / 600) +
                 // 1. 599 readings give 2 pages, 600 give 2, and 601 give 3.
                 int page_count = list_middle.Count % 600 == 0 ? list_middle.Count / 600 + 1 : list_middle.Count / 600 + 2;
@@ -1276,7 +1275,7 @@ namespace datalogger
             label_average_temp.Text = label_average_cn_en[main_form.worldwide_index];
             label_start.Text = label_start_time_cn_en[main_form.worldwide_index];
             label_stop.Text = label_stop_time_cn_en[main_form.worldwide_index];
-            save_button.Text = button_serial_cn_en[main_form.worldwide_index];
+            save_button.Text = save_button_cn_en[main_form.worldwide_index];
             groupBox2.Text = groupbox_graph_cn_en[main_form.worldwide_index];
             label_notice.Text = "";
             label_notice.Cursor = Cursors.Default;
@@ -1292,8 +1291,7 @@ namespace datalogger
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
             listBox1.Items.AddRange(files);
             file_path_all = files[0];
-            int a = get_csv_file(file_path_all);
-            if (a == 0)
+            if (get_csv_file(file_path_all) == 0)
             {
                 label_notice.Text = "";
                 label_notice.Cursor = Cursors.Default;
@@ -1408,8 +1406,7 @@ namespace datalogger
             {
                 // Re-reads the file on every picker change, so filtering always runs on freshly
                 // parsed data.
-                int a = get_csv_file(file_path_all);
-                if (a == 0)
+                if (get_csv_file(file_path_all) == 0)
                 {
                     MessageBox.Show(file_error[main_form.worldwide_index]);
                     return;
@@ -1442,7 +1439,6 @@ namespace datalogger
                     new_all.lowest_hum = list_middle.Min(p => p.hum).ToString("0.0");
                     new_all.average_hum = list_middle.Average(p => p.hum).ToString("0.0");
                 }
-                new_all.temp_unit_c_f = origal_all.temp_unit_c_f;
                 // The limits are copied so the graph scale includes them. With "N/A" they hold
                 // whatever the last save wrote into origal_all.
                 new_all.th_temp_alarm_rang_high = origal_all.th_temp_alarm_rang_high;
@@ -1480,31 +1476,31 @@ namespace datalogger
         public void update_param_graph(List<csv_file> list)
         {
             // Calculate max and min temperatures for the graph
-            double maxTemp = list.Max(p => p.temp);
+            double max_temp = list.Max(p => p.temp);
             // Max above and Min here both throw on an empty list, so callers must pass at least
             // one reading.
-            double minTemp = list.Min(p => p.temp);
+            double min_temp = list.Min(p => p.temp);
 
             // Adjust graph ranges based on alarm settings
-            if (maxTemp < new_all.th_temp_alarm_rang_high)
-                maxTemp = new_all.th_temp_alarm_rang_high;
+            if (max_temp < new_all.th_temp_alarm_rang_high)
+                max_temp = new_all.th_temp_alarm_rang_high;
 
-            if (minTemp > new_all.th_temp_alarm_rang_low)
-                minTemp = new_all.th_temp_alarm_rang_low;
+            if (min_temp > new_all.th_temp_alarm_rang_low)
+                min_temp = new_all.th_temp_alarm_rang_low;
 
             // Same scale rule as the PDF: limits 2 and 8 with data from 2.3 to 7.9 give interval
             // 2, minimum 0 and maximum 20.
-            int interval = (int)((maxTemp - minTemp) / 10 + 2);
-            minTemp = Math.Floor(minTemp) - 2;
-            maxTemp = minTemp + 10 * interval;
+            int interval = (int)((max_temp - min_temp) / 10 + 2);
+            min_temp = Math.Floor(min_temp) - 2;
+            max_temp = min_temp + 10 * interval;
 
             DateTime first_time = DateTime.Parse(list[0].date + " " + list[0].time);
             DateTime last_time = DateTime.Parse(list[list.Count - 1].date + " " + list[list.Count - 1].time);
             long tick_step = (last_time.Ticks - first_time.Ticks) / 10;
 
             // Set graph parameters
-            max_temp_graph = maxTemp;
-            min_temp_graph = minTemp;
+            max_temp_graph = max_temp;
+            min_temp_graph = min_temp;
             interval_graph = interval;
             date1_graph = first_time;
             date2_graph = last_time;
