@@ -58,7 +58,7 @@ namespace datalogger
             i = usb_class.usb_connect();                                                   //是否可以连接
             // A failed connect and a zero handle give the same "no device" announcement, but they
             // show different dialog texts.
-            if ((0 == i))                                                          //连接失败
+            if (0 == i)                                                          //连接失败
             {
                 label_device_type.Text = "无设备";
                 msgbox_error_show(waring_device_null_str[worldwide_index], waring_str[worldwide_index], sure_str[worldwide_index]);
@@ -142,14 +142,14 @@ namespace datalogger
                 }
             }
             /*-------------------------------------------------------------------*/
-            if ((i == 0))                                                                                     //配置信息字段获取失败
+            if (i == 0)                                                                                     //配置信息字段获取失败
             {
                 notice_device_set(Color.Red, waring_device_get_device_msg_str[worldwide_index]);
 
                 return;
             }
             // A return value of 1 from hardware_check means the data failed verification.
-            if ((i == 1))                                                                                     //数据未校验
+            if (i == 1)                                                                                     //数据未校验
             {
                 notice_device_set(Color.Red, waring_device_check_str[worldwide_index]);
                 sound("错误:硬件校验失败");
